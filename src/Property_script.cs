@@ -379,7 +379,7 @@ public class Property_script : BCScene {
 	public void propertyBuy (int _buyIndex, long _buyGold, bool _jewelBuy = false) {
 		// The purchase is recorded only when both BuyCallBack calls return true. The gold-lack
 		// message appears only when the first call fails.
-		bool goldLack = Main_script.Instance.BuyCallBack (_buyGold);
+		bool goldLack = Main_script.Instance.BuyCallBack (_buyGold, _jewelBuy);
 
 		if (goldLack) {
 			//구매했을 때 돈 차감 처리

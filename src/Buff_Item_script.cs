@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public class Buff_Item_script : MonoBehaviour
+{
+}

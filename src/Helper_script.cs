@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class Helper_script : MonoBehaviour
+{
+	public void helperSetting() { }
+}

@@ -1,0 +1,23 @@
+using UnityEngine;
+
+/// <summary>
+/// Builds a scene by name, as loading it would: the root is named after the scene and carries its
+/// script. The tree is built inactive, wired, then activated, so Awake sees the wired fields.
+/// </summary>
+public static class SceneLayouts
+{
+	public static void Load(string sceneName)
+	{
+		GameObject root = new GameObject(sceneName);
+		root.SetActive(false);
+		switch (sceneName)
+		{
+			case "MainScene": MainSceneLayout.Build(root); break;
+			default:
+				Object.Destroy(root);
+				Debug.LogError("Unknown scene " + sceneName);
+				return;
+		}
+		root.SetActive(true);
+	}
+}

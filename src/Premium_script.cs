@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class Premium_script : MonoBehaviour
+{
+	public void PackageListSetting() { }
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class Shop_popup : BCLayer
+{
+	public void pageSetting(int page) { }
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class prefab_character_helper_script : MonoBehaviour
+{
+	public void MentSetting(int index) { }
+}
