@@ -121,6 +121,7 @@ public class InGame_script : BCScene
 		if(!Main_script.Instance.mSecond_Start)
 		{
 			Main_script.Instance.mSecond_Start = true;
+			Main_script.Instance.RestGold();
 		}		
 
         if (GameDataLoad.Instance.gameData.tutorial)

@@ -13,6 +13,7 @@ public static class SceneLayouts
 		switch (sceneName)
 		{
 			case "MainScene": MainSceneLayout.Build(root); break;
+			case "InGameScene": InGameSceneLayout.Build(root); break;
 			default:
 				Object.Destroy(root);
 				Debug.LogError("Unknown scene " + sceneName);

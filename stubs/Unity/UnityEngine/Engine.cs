@@ -28,9 +28,7 @@ namespace UnityEngine
         /// <summary>Empties the scene: every object is gone at once and the clock restarts.</summary>
         public static void Reset()
         {
-            foreach (GameObject go in AllObjects()) go.m_Destroyed = true;
-            foreach (GameObject go in AllObjects())
-                foreach (Component c in go.components) c.m_Destroyed = true;
+            foreach (GameObject root in roots.ToArray()) DestroyNow(root);
             roots.Clear();
             destroyQueue.Clear();
             coroutines.Clear();
@@ -39,6 +37,7 @@ namespace UnityEngine
             ExceptionCount = 0;
             FrameCount = 0;
             Time.Reset();
+            Application.isQuitting = false;
             PlayerPrefs.Reload();
         }
 

@@ -79,11 +79,29 @@ namespace UnityEngine
 
     public class Camera : Behaviour { }
 
-    public class ParticleSystem : Component
+    /// <summary>Nothing is drawn: a particle plays for its duration (looping ones until stopped)
+    /// and, like Unity's stop action Destroy, may remove its object when done.</summary>
+    public class ParticleSystem : MonoBehaviour
     {
+        public float duration = 1f;
+        public bool loop;
+        public bool destroyWhenDone;
         [NonSerialized] public bool isPlaying;
-        public void Play() { isPlaying = true; }
+        [NonSerialized] float time;
+
+        void OnEnable() { Play(); }
+
+        public void Play() { isPlaying = true; time = 0f; }
         public void Stop() { isPlaying = false; }
+
+        void Update()
+        {
+            if (!isPlaying || loop) return;
+            time += Time.deltaTime;
+            if (time < duration) return;
+            isPlaying = false;
+            if (destroyWhenDone) Destroy(gameObject);
+        }
     }
 
     /// <summary>An animation event: at <c>time</c> seconds after the clip starts,

@@ -1,0 +1,42 @@
+using System;
+using System.Globalization;
+using System.IO;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>
+/// Starts the game in-process as the start program does, from a fresh save folder, and drives
+/// it with the player's commands.
+/// </summary>
+public static class GameRun
+{
+    public static string SaveFolder;
+
+    public static void Start(string scene = "MainScene", string culture = "en-US", bool freshSave = true)
+    {
+        if (freshSave || SaveFolder == null)
+        {
+            SaveFolder = Path.Combine(Path.GetTempPath(), "game-tests", Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(SaveFolder);
+        }
+        Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", SaveFolder);
+        CultureInfo.CurrentCulture = CultureInfo.CurrentUICulture = new CultureInfo(culture);
+        Engine.Reset();
+        UnityEngine.Random.InitState(7);
+        Game.Start(scene);
+    }
+
+    /// <summary>A restart keeps the save folder.</summary>
+    public static void Restart(string scene = "MainScene") { Start(scene, CultureInfo.CurrentUICulture.Name, false); }
+
+    public static void Do(params string[] commands)
+    {
+        foreach (string command in commands) Player.Execute(command);
+    }
+
+    public static string Show(string path = "") { return Player.Show(path); }
+
+    public static GameDataLoad Data { get { return GameDataLoad.Instance; } }
+}

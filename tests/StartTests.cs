@@ -1,0 +1,35 @@
+using UnityEngine;
+using Xunit;
+
+public class StartTests
+{
+    [Fact]
+    public void StartBuildsTheHudInTheSystemLanguageAndOpensTheWorkScreen()
+    {
+        GameRun.Start(culture: "ko-KR");
+        GameRun.Do("wait 3");
+        Assert.Contains("Label \"강화\"", GameRun.Show("btn_tap_0"));
+        Assert.Equal("InGameScene", BCSceneManager.Instance.SceneName());
+        Assert.Contains("Label_class", GameRun.Show("InGameScene"));
+        Assert.Equal(0, Engine.ExceptionCount);
+
+        GameRun.Start(culture: "en-US");
+        GameRun.Do("wait 3");
+        Assert.Contains("Label \"Strength\"", GameRun.Show("btn_tap_0"));
+    }
+
+    [Fact]
+    public void SavedMoneyIsLoadedAtTheNextStart()
+    {
+        GameRun.Start();
+        GameRun.Do("wait 1");
+        GameRun.Data.Tutorial_Save(false);
+        GameRun.Data.Gold_Save(1234);
+        GameRun.Data.Jewel_Save(7);
+        GameRun.Restart();
+        GameRun.Do("wait 3");
+        Assert.Equal(1234, GameRun.Data.gameData.gold);
+        Assert.Contains("Label_gold \"1.23A\"", GameRun.Show("btn_gold"));
+        Assert.Contains("Label_jewel \"7\"", GameRun.Show("btn_jewel"));
+    }
+}
