@@ -22,6 +22,10 @@ public static class PrefabLayouts
 		prefabs.prefab_jewel_lack_popup = Popup<JewelLack_popup>(holder, "prefab_jewel_lack_popup", true).gameObject;
 		prefabs.prefab_review_popup = Popup<Review_popup>(holder, "prefab_review_popup", true).gameObject;
 		prefabs.prefab_rest_gold_popup = Popup<Rest_gold_popup>(holder, "prefab_rest_gold_popup", false).gameObject;
+		prefabs.prefab_property_buy_popup = Popup<Property_buy_popup>(holder, "prefab_property_buy_popup", true).gameObject;
+		prefabs.prefab_property_share_popup = Popup<Property_share_popup>(holder, "prefab_property_share_popup", true).gameObject;
+		prefabs.prefab_setting_popup = SettingPopup(holder);
+		prefabs.prefab_face_book_login = FaceBookLoginPopup(holder);
 
 		prefabs.mCharacterParticle = Particle(holder, "CFXM_Character");
 		prefabs.mCriticalParticle = Particle(holder, "CFXM_Critical");
@@ -54,6 +58,35 @@ public static class PrefabLayouts
 			typeof(T).GetField("Label_x").SetValue(popup, labelX);
 		}
 		return popup;
+	}
+
+	static GameObject SettingPopup(GameObject holder)
+	{
+		GameObject go = Layout.Sprite(holder, "prefab_setting_popup", "p04_popup_tall");
+		Setting_popup popup = go.AddComponent<Setting_popup>();
+		popup.Label_setting = new UILabel[11];
+		popup.btn_bgm = Layout.Button(go, "btn_bgm", go, "onClick_button");
+		popup.btn_effect = Layout.Button(go, "btn_effect", go, "onClick_button");
+		GameObject login = Layout.Button(go, "btn_facebook_login", go, "onClick_button", "p04_btn_facebook");
+		GameObject facebook = Layout.Button(go, "btn_facebook_share", go, "onClick_button", "p04_btn_facebook");
+		popup.btn_twitter_share = Layout.Button(go, "btn_twitter_share", go, "onClick_button", "p04_btn_twitter");
+		GameObject[] parents = { go, go, popup.btn_bgm, popup.btn_effect, go, go, login, go, go, facebook, popup.btn_twitter_share };
+		for (int i = 0; i < parents.Length; i++) popup.Label_setting[i] = Layout.Label(parents[i], "Label_setting_" + i);
+		popup.Label_class = Layout.Label(go, "Label_class");
+		popup.Label_gold = Layout.Label(go, "Label_gold");
+		Layout.Button(go, "btn_exit", go, "onClick_button", "p04_btn_exit");
+		Layout.Button(go, "btn_x", go, "onClick_button", "p00_btn_x");
+		return go;
+	}
+
+	static GameObject FaceBookLoginPopup(GameObject holder)
+	{
+		GameObject go = Layout.Sprite(holder, "prefab_face_book_login", "p00_popup_box");
+		FaceBookLogin_popup popup = go.AddComponent<FaceBookLogin_popup>();
+		popup.Label_ment = Layout.Label(go, "Label_ment");
+		popup.Label_load = Layout.Label(Layout.Button(go, "btn_load", go, "onClick_button", "p00_btn_a"), "Label_load");
+		popup.Label_save = Layout.Label(Layout.Button(go, "btn_save", go, "onClick_button", "p00_btn_b"), "Label_save");
+		return go;
 	}
 
 	static GameObject ClasseUpPopup(GameObject holder)

@@ -14,6 +14,8 @@ public static class SceneLayouts
 		{
 			case "MainScene": MainSceneLayout.Build(root); break;
 			case "InGameScene": InGameSceneLayout.Build(root); break;
+			case "PropertyScene": PropertySceneLayout.Build(root); break;
+			case "StoryScene": StorySceneLayout.Build(root); break;
 			default:
 				Object.Destroy(root);
 				Debug.LogError("Unknown scene " + sceneName);
