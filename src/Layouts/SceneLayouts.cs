@@ -16,6 +16,8 @@ public static class SceneLayouts
 			case "InGameScene": InGameSceneLayout.Build(root); break;
 			case "PropertyScene": PropertySceneLayout.Build(root); break;
 			case "StoryScene": StorySceneLayout.Build(root); break;
+			case "StudyScene": StudySceneLayout.Build(root); break;
+			case "EquipmentScene": EquipmentSceneLayout.Build(root); break;
 			default:
 				Object.Destroy(root);
 				Debug.LogError("Unknown scene " + sceneName);
