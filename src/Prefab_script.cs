@@ -14,6 +14,7 @@ public class Prefab_script : SA.Pattern.Singleton<Prefab_script>
 	//팝업
 	public GameObject prefab_setting_popup;
 	public GameObject prefab_achievement_popup;
+	public GameObject prefab_achievement_comp_popup;
 	public GameObject Prefab_shop_popup;
 	public GameObject Prefab_buff_buy_popup;
 	public GameObject prefab_helper_buy_popup;

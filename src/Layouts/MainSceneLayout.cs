@@ -21,7 +21,7 @@ public static class MainSceneLayout
 		Layout.Button(firstBar, "btn_back", target, bar, "p01_btn_back");
 		Layout.Button(firstBar, "btn_set", target, bar, "p01_btn_set");
 		Layout.Button(firstBar, "btn_package", target, bar, "p01_btn_package");
-		Layout.Button(firstBar, "btn_achievement", target, bar, "p01_btn_achievement");
+		GameObject achievement = Layout.Button(firstBar, "btn_achievement", target, bar, "p01_btn_achievement");
 		Layout.Button(firstBar, "btn_honor", target, bar, "p01_btn_honor");
 		main.Label_bluff = Layout.Label(Layout.Button(firstBar, "btn_honor_box", target, bar), "Label_bluff");
 		main.Label_gold = Layout.Label(Layout.Button(firstBar, "btn_gold", target, bar, "p01_btn_gold"), "Label_gold");
@@ -114,6 +114,7 @@ public static class MainSceneLayout
 		timeEvent.retryTime = 3;
 		Layout.Node(root, "BecomeParseServer").AddComponent<BecomeParseServer>();
 		Layout.Node(root, "BecomeSNS").AddComponent<BecomeSNS>();
+		Layout.Node(root, "Achievement_script").AddComponent<Achievement_script>().achievement_N = Layout.Sprite(achievement, "achievement_N", "p02_new", false);
 
 		PrefabLayouts.Build(Layout.Node(root, "Prefab_script"));
 	}

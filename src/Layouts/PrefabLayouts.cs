@@ -27,6 +27,8 @@ public static class PrefabLayouts
 		prefabs.prefab_study_popup = Popup<Study_popup>(holder, "prefab_study_popup", true).gameObject;
 		prefabs.prefab_equipment_buy_popup = Popup<Equipment_buy_popup>(holder, "prefab_equipment_buy_popup", true).gameObject;
 		prefabs.prefab_setting_popup = SettingPopup(holder);
+		prefabs.prefab_achievement_popup = AchievementLayouts.Popup(holder);
+		prefabs.prefab_achievement_comp_popup = AchievementLayouts.CompPopup(holder);
 		prefabs.prefab_face_book_login = FaceBookLoginPopup(holder);
 
 		prefabs.mCharacterParticle = Particle(holder, "CFXM_Character");
