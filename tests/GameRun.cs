@@ -38,5 +38,8 @@ public static class GameRun
 
     public static string Show(string path = "") { return Player.Show(path); }
 
+    /// <summary>A text as show prints it (line breaks escaped).</summary>
+    public static string Shown(string text) { return text.Replace("\n", "\\n"); }
+
     public static GameDataLoad Data { get { return GameDataLoad.Instance; } }
 }

@@ -28,6 +28,9 @@ public static class PrefabLayouts
 		prefabs.prefab_equipment_buy_popup = Popup<Equipment_buy_popup>(holder, "prefab_equipment_buy_popup", true).gameObject;
 		prefabs.prefab_setting_popup = SettingPopup(holder);
 		prefabs.prefab_achievement_popup = AchievementLayouts.Popup(holder);
+		prefabs.Prefab_shop_popup = ShopLayouts.Popup(holder);
+		prefabs.Prefab_buff_buy_popup = ShopLayouts.BuffPopup(holder);
+		prefabs.prefab_helper_buy_popup = ShopLayouts.HelperPopup(holder);
 		prefabs.prefab_achievement_comp_popup = AchievementLayouts.CompPopup(holder);
 		prefabs.prefab_face_book_login = FaceBookLoginPopup(holder);
 
