@@ -18,6 +18,10 @@ public static class SceneLayouts
 			case "StoryScene": StorySceneLayout.Build(root); break;
 			case "StudyScene": StudySceneLayout.Build(root); break;
 			case "EquipmentScene": EquipmentSceneLayout.Build(root); break;
+			case "BecomeParseServerSample":
+				root.AddComponent<BecomeParseServer>();
+				root.AddComponent<BecomeParseServerSample>();
+				break;
 			default:
 				Object.Destroy(root);
 				Debug.LogError("Unknown scene " + sceneName);

@@ -1,6 +1,7 @@
 // Stand-in for the Parse SDK and its server (a game's server, not rebuilt): rows are kept per
-// server and class in a JSON file under persistentDataPath; objectIds are generated; queries are
-// answered from the stored rows. Tasks complete on worker threads, as the real SDK's do.
+// server and class in a JSON file under persistentDataPath (or $PARSE_DATA_PATH, so that two save
+// folders can share one server); objectIds are generated; queries are answered from the stored
+// rows. Tasks complete on worker threads, as the real SDK's do.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -46,7 +47,9 @@ namespace Parse
         {
             string server = ParseClient.current.Server ?? "local";
             string safe = new string(server.Select(ch => char.IsLetterOrDigit(ch) ? ch : '_').ToArray());
-            return Path.Combine(Application.persistentDataPath, "parse_" + safe + ".json");
+            string folder = Environment.GetEnvironmentVariable("PARSE_DATA_PATH");
+            if (string.IsNullOrEmpty(folder)) folder = Application.persistentDataPath;
+            return Path.Combine(folder, "parse_" + safe + ".json");
         }
 
         public static T Use<T>(Func<JsonObject, T> work)
@@ -67,11 +70,9 @@ namespace Parse
             return db[className].AsArray();
         }
 
-        public static Task<T> Run<T>(Func<T> work)
-        {
-            Engine.NoteAsync();
-            return Task.Run(work);
-        }
+        /// <summary>On the current scheduler: in a frame, the engine's workers, which the frame
+        /// waits for.</summary>
+        public static Task<T> Run<T>(Func<T> work) { return Task.Factory.StartNew(work); }
     }
 
     public class ParseObject

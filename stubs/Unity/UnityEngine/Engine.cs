@@ -6,6 +6,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Reflection;
 using System.Threading;
+using System.Threading.Tasks;
 
 namespace UnityEngine
 {
@@ -19,7 +20,7 @@ namespace UnityEngine
         static readonly HashSet<Component> awoken = new HashSet<Component>();
         static readonly HashSet<Component> started = new HashSet<Component>();
         static readonly Dictionary<string, MethodInfo> methods = new Dictionary<string, MethodInfo>();
-        static int settleFrames;
+        static readonly WorkerScheduler workers = new WorkerScheduler();
 
         /// <summary>Uncaught exceptions from the scripts, logged as Unity does and counted here.</summary>
         public static int ExceptionCount;
@@ -38,6 +39,7 @@ namespace UnityEngine
             FrameCount = 0;
             Time.Reset();
             Application.isQuitting = false;
+            Player.Paused = false;
             PlayerPrefs.Reload();
         }
 
@@ -430,8 +432,19 @@ namespace UnityEngine
             }
         }
 
-        /// <summary>One frame of 0.02 s of game time.</summary>
-        public static void Frame()
+        /// <summary>One frame of 0.02 s of game time. The scripts run in a task of the workers'
+        /// scheduler, so the continuations they attach run on worker threads that the frame waits
+        /// for before it ends.</summary>
+        public static void Frame() { Run(FrameBody); }
+
+        /// <summary>Runs script code as a frame does (the player's clicks too).</summary>
+        public static void Run(Action body)
+        {
+            workers.RunInline(body);
+            workers.WaitIdle();
+        }
+
+        static void FrameBody()
         {
             StartPending();
             Each("FixedUpdate");
@@ -443,22 +456,51 @@ namespace UnityEngine
             destroyQueue.Clear();
             FrameCount++;
             Time.Advance(FrameTime, true);
-            if (settleFrames > 0)
-            {
-                settleFrames--;
-                Thread.Sleep(2);
-            }
         }
-
-        /// <summary>Asked by stand-ins whose work ends on a worker thread, so the frames that
-        /// follow leave that thread a little real time.</summary>
-        public static void NoteAsync() { settleFrames = 50; }
 
         public static void ApplicationPause(bool pause)
         {
             foreach (Behaviour b in Behaviours())
                 if (!b.m_Destroyed && b.isActiveAndEnabled) Call(b, "OnApplicationPause", pause);
         }
+    }
+
+    /// <summary>Runs tasks on the thread pool and counts those not yet finished.</summary>
+    sealed class WorkerScheduler : TaskScheduler
+    {
+        int pending;
+        Task inline;
+
+        public void RunInline(Action body)
+        {
+            Task task = new Task(body);
+            inline = task;
+            task.RunSynchronously(this);
+            inline = null;
+            if (task.IsFaulted) Engine.LogException(task.Exception.InnerException);
+        }
+
+        public void WaitIdle()
+        {
+            SpinWait.SpinUntil(() => Volatile.Read(ref pending) == 0, 10000);
+        }
+
+        protected override void QueueTask(Task task)
+        {
+            Interlocked.Increment(ref pending);
+            ThreadPool.UnsafeQueueUserWorkItem(_ =>
+            {
+                try { TryExecuteTask(task); }
+                finally { Interlocked.Decrement(ref pending); }
+            }, null);
+        }
+
+        protected override bool TryExecuteTaskInline(Task task, bool taskWasPreviouslyQueued)
+        {
+            return task == inline && TryExecuteTask(task);
+        }
+
+        protected override IEnumerable<Task> GetScheduledTasks() { return null; }
     }
 
     public class YieldInstruction { }

@@ -11,7 +11,7 @@ namespace UnityEngine
 {
     public static class Player
     {
-        public static bool Paused { get; private set; }
+        public static bool Paused { get; internal set; }
 
         /// <summary>Runs commands until the end of input or Application.Quit.</summary>
         public static void Run(TextReader input)
@@ -32,11 +32,11 @@ namespace UnityEngine
             switch (command)
             {
                 case "wait": Wait(float.Parse(arg, CultureInfo.InvariantCulture)); break;
-                case "click": Send(arg, UIButtonMessage.Trigger.OnClick); break;
-                case "hover": Send(arg, UIButtonMessage.Trigger.OnHover); break;
+                case "click": Engine.Run(() => Send(arg, UIButtonMessage.Trigger.OnClick)); break;
+                case "hover": Engine.Run(() => Send(arg, UIButtonMessage.Trigger.OnHover)); break;
                 case "show": Console.Out.Write(Show(arg)); break;
-                case "pause": Paused = true; Engine.ApplicationPause(true); break;
-                case "resume": Paused = false; Engine.ApplicationPause(false); break;
+                case "pause": Paused = true; Engine.Run(() => Engine.ApplicationPause(true)); break;
+                case "resume": Paused = false; Engine.Run(() => Engine.ApplicationPause(false)); break;
                 case "gui": GUILayout.Press(arg); break;
                 case "quit": Application.Quit(); break;
                 default: Console.Out.WriteLine("unknown command: " + command); break;
