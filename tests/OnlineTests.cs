@@ -108,7 +108,7 @@ public class OnlineTests
     }
 
     [Fact]
-    public void TheServerSampleSignsUpLogsInAndUpdatesItsRow()
+    public async Task TheServerSampleSignsUpLogsInAndUpdatesItsRow()
     {
         GameRun.Start("BecomeParseServerSample");
         GameRun.Do("gui 가입", "wait 2", "gui Insert1", "wait 1", "gui Insert1", "wait 1");
@@ -117,9 +117,7 @@ public class OnlineTests
         Assert.Single(System.Text.Json.Nodes.JsonNode.Parse(rows)["GameScore"].AsArray());
         Assert.Contains("\"score2\": 2", rows);
 
-        Task<ParseUser> login = ParseUser.LogInAsync("SamplePlayer", "wrong");
-        AggregateException fault = Assert.Throws<AggregateException>(() => login.Wait());
-        Assert.IsType<ParseException>(fault.InnerException);
-        Assert.Equal("SamplePlayer", ParseUser.LogInAsync("SamplePlayer", "PASSWORD_PLACEHOLDER").Result.Username);
+        await Assert.ThrowsAsync<ParseException>(() => ParseUser.LogInAsync("SamplePlayer", "wrong"));
+        Assert.Equal("SamplePlayer", (await ParseUser.LogInAsync("SamplePlayer", "PASSWORD_PLACEHOLDER")).Username);
     }
 }

@@ -30,7 +30,9 @@ public class BecomeVideoAds : SA.Pattern.Singleton<BecomeVideoAds>
 
 public class BecomeOfferwallAds : SA.Pattern.Singleton<BecomeOfferwallAds>
 {
+#pragma warning disable 0067 // raised by the real offerwall when an offer pays; this one pays nothing
     public static event Action<int> Event_OfferwallSuccess;
+#pragma warning restore 0067
 
     public void ShowOfferwall2() { Debug.Log("BecomeOfferwallAds.ShowOfferwall2"); }
     public void ShowOfferwall4() { Debug.Log("BecomeOfferwallAds.ShowOfferwall4"); }

@@ -236,7 +236,7 @@ namespace UnityEngine
             {
                 foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                 {
-                    if (f.IsNotSerialized || f.IsInitOnly) continue;
+                    if (f.IsDefined(typeof(NonSerializedAttribute)) || f.IsInitOnly) continue;
                     if (!f.IsPublic && f.GetCustomAttribute<SerializeField>() == null) continue;
                     if (!Serializable(f.FieldType)) continue;
                     f.SetValue(to, Remap(f.GetValue(from), map));
@@ -406,7 +406,7 @@ namespace UnityEngine
             {
                 if (!go.activeInHierarchy) continue;
                 foreach (Component c in go.components)
-                    if (c is MonoBehaviour b && b.enabled) list.Add(b);
+                    if (c is Behaviour b && b.enabled) list.Add(b);
             }
             return list;
         }
