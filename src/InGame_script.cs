@@ -158,7 +158,7 @@ public class InGame_script : BCScene
 		{
 			classeUpPopup();
 		}
-        mUserLevelUp_Check = true;
+        Main_script.Instance.mUserLevelCheckStart = true;
 	}
 
     private void OnEnable()
