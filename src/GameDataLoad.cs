@@ -209,6 +209,8 @@ public class GameDataLoad : SA.Pattern.Singleton<GameDataLoad>
 
 		gameData.facebookId = facebookId;
 		gameData.deviceId = SystemInfo.deviceUniqueIdentifier;
+		// The objectIds kept from earlier runs, so the save updates the player's row.
+		BecomeParseServer.Instance.CreateDataObjects();
 		BecomeParseServer.Instance.SaveData<GameData>(gameData);
 	}
 
