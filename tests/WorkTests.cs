@@ -29,6 +29,12 @@ public class WorkTests
         Assert.Contains(GameRun.Shown(Language.SHOP_HELPER_MENT[1, 0]), GameRun.Show("ob_helper"));
         Assert.Contains("Label_level \"Lv3\"", GameRun.Show("btn_reinforce_6"));
         Assert.Contains("[bg_class_0]", GameRun.Show("ob_Bg"));
+
+        GameRun.Data.Property_Save(Prefs.PROPERTY_BUY_COMP + "03", true);
+        Main_script.Instance.SecodGoldReplash();
+        long gold = GameRun.Data.gameData.gold;
+        GameRun.Do("wait 3");
+        Assert.True(GameRun.Data.gameData.gold >= gold + 40);
     }
 
     [Fact]
@@ -43,6 +49,13 @@ public class WorkTests
         Assert.DoesNotContain("sp_gold", GameRun.Show("ob_non_worker"));
         GameRun.Do("wait 30");
         Assert.True(Achievement_script.Instance.mDay_Gold_pickup >= 2);
+
+        prefab_character_script intern = InGame_script.Instance.ob_non_worker.transform.GetChild(0).GetComponent<prefab_character_script>();
+        Engine.Run(() => intern.TreasureBoxCreate());
+        long gold = GameRun.Data.gameData.gold, jewel = GameRun.Data.gameData.jewel;
+        GameRun.Do("click sp_jewel_box", "wait 1.5");
+        Assert.Equal(1, Achievement_script.Instance.mDay_TeasureBox);
+        Assert.True(GameRun.Data.gameData.gold > gold || GameRun.Data.gameData.jewel > jewel || GameRun.Show("ob_popup").Contains("prefab_feverTime_popup"));
     }
 
     [Fact]
@@ -101,15 +114,15 @@ public class WorkTests
     public void AFeverSpeedsTheWorkersUpAndLocksTheHud()
     {
         StartPlaying();
-        InGame_script.Instance.StartCoroutine(InGame_script.Instance.feverTimeStart());
-        GameRun.Do("wait 3");
+        Main_script.Instance.popupSetting(Prefab_script.Instance.prefab_feverTime_popup);
+        GameRun.Do("wait 1", "click prefab_feverTime_popup(Clone)/btn_iden", "wait 6");
         Assert.Contains("sp_fever_border", GameRun.Show("ob_fever"));
         Assert.Contains("sp_lock", GameRun.Show("MainScene"));
         SkeletonAnimation spine = InGame_script.Instance.ob_non_worker.transform.GetChild(0).GetComponentInChildrenSpine();
         Assert.Equal(2.5f, spine.state.TimeScale);
-        GameRun.Do("wait 5");
+        GameRun.Do("wait 4");
         Assert.True(GameRun.Data.gameData.gold > 0);
-        GameRun.Do("wait 3");
+        GameRun.Do("wait 4");
         Assert.DoesNotContain("ob_fever", GameRun.Show("InGameScene"));
         Assert.Equal(1, Achievement_script.Instance.mDay_FeverTime_number);
     }
