@@ -1,7 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// A layer (popup) of a scene: StartLayer when its turn comes, EndLayer when it closes.
+/// A layer (popup) of a scene: StartLayer shows it when its turn comes, EndLayer closes it and
+/// lets the next layer start.
 /// </summary>
 public class BCLayer : MonoBehaviour
 {
@@ -9,6 +10,7 @@ public class BCLayer : MonoBehaviour
 
 	public virtual void StartLayer()
 	{
+		gameObject.SetActive(true);
 	}
 
 	public virtual void EndLayer()
@@ -17,5 +19,6 @@ public class BCLayer : MonoBehaviour
 		{
 			mScene.LayerEnded(this);
 		}
+		Destroy(this.gameObject);
 	}
 }

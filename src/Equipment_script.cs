@@ -42,8 +42,8 @@ public class Equipment_script : BCScene
 		{
 			ment = Language.EQUIPMENT_WARNING_MENT[Strings.LANGUAGE_TYPE, 0] + "\n" + Language.EQUIPMENT_WARNING_MENT[Strings.LANGUAGE_TYPE, 1] + "\n" + ment;
 		}
-		GameObject popup = Main_script.Instance.popupSetting(Prefab_script.Instance.prefab_equipment_buy_popup);
-		popup.GetComponent<Equipment_buy_popup>().PopupSetting(index, ment);
+		GameObject popup = Main_script.Instance.popupSetting(Prefab_script.Instance.prefab_confirm_popup);
+		popup.GetComponent<Confirm_popup>().PopupSetting(ment, () => ItemBuy(index));
 	}
 
 	//보석으로 구매하고 바로 착용

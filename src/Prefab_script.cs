@@ -27,8 +27,7 @@ public class Prefab_script : SA.Pattern.Singleton<Prefab_script>
 	public GameObject prefab_feverTime_popup;
 	public GameObject prefab_property_buy_popup;
 	public GameObject prefab_property_share_popup;
-	public GameObject prefab_study_popup;
-	public GameObject prefab_equipment_buy_popup;
+	public GameObject prefab_confirm_popup;
 
 	//파티클
 	public ParticleSystem mCharacterParticle;

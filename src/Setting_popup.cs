@@ -13,18 +13,6 @@ public class Setting_popup : BCLayer
 	public GameObject btn_effect;
 	public GameObject btn_twitter_share;
 
-	public override void StartLayer()
-	{
-		base.StartLayer();
-		gameObject.SetActive(true);
-	}
-
-	public override void EndLayer()
-	{
-		base.EndLayer();
-		Destroy(this.gameObject);
-	}
-
 	void Start()
 	{
 		for (int i = 0; i < Label_setting.Length; i++)

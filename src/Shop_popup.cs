@@ -16,18 +16,6 @@ public class Shop_popup : BCLayer
 
 	public static readonly string[] JEWEL_PRODUCT = { "tierglobal_gem_3000", "tierglobal_gem_5000", "tierglobal_gem_10000", "tierglobal_gem_30000", "tierglobal_gem_50000", "tierglobal_gem_100000" };
 
-	public override void StartLayer()
-	{
-		base.StartLayer();
-		gameObject.SetActive(true);
-	}
-
-	public override void EndLayer()
-	{
-		base.EndLayer();
-		Destroy(this.gameObject);
-	}
-
 	public void pageSetting(int page)
 	{
 		for (int i = 0; i < pages.Length; i++)

@@ -103,8 +103,8 @@ public class Study_script : BCScene
 
 		string ment = Language.STUDY_ABILITY_POPUP[Strings.LANGUAGE_TYPE, index].Replace("@", Language.STUDY_LIST_NAME[Strings.LANGUAGE_TYPE, index]);
 		ment = ment.Replace("#", (mPercent[index] * (level + 1)).ToString()).Replace("&", cost.ToString());
-		GameObject popup = Main_script.Instance.popupSetting(Prefab_script.Instance.prefab_study_popup);
-		popup.GetComponent<Study_popup>().PopupSetting(index, ment);
+		GameObject popup = Main_script.Instance.popupSetting(Prefab_script.Instance.prefab_confirm_popup);
+		popup.GetComponent<Confirm_popup>().PopupSetting(ment, () => StudyUpgrade(index));
 	}
 
 	//포인트를 써서 능력 레벨업

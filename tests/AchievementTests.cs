@@ -3,17 +3,10 @@ using Xunit;
 
 public class AchievementTests
 {
-    static void StartPlaying()
-    {
-        GameRun.Start();
-        GameRun.Do("wait 2");
-        GameRun.Data.Tutorial_Save(false);
-    }
-
     [Fact]
     public void ReachingTheDailyPickUpTargetOpensTheCompletePopupWhoseGemButtonClaimsOnce()
     {
-        StartPlaying();
+        GameRun.StartPlaying();
         Achievement_script.Instance.mDay_Gold_pickup = Strings.GOLD_PICK_UP - 1;
         GameRun.Do("wait 20", "click sp_gold", "wait 1");
         Assert.Contains("prefab_achievement_comp_popup(Clone)", GameRun.Show("ob_popup/sp_bg"));
@@ -28,7 +21,7 @@ public class AchievementTests
     [Fact]
     public void TheCompletePopupClosesItselfAfterTwentySeconds()
     {
-        StartPlaying();
+        GameRun.StartPlaying();
         Achievement_script.Instance.mDay_TeasureBox = Strings.TEASURE_BOX - 1;
         Achievement_script.Instance.DayAchievementSave("teasureBox");
         Achievement_script.Instance.DayAchievementCheck("teasureBox");
@@ -41,7 +34,7 @@ public class AchievementTests
     [Fact]
     public void TheCumulativeTabClaimsATierAndMovesToTheNext()
     {
-        StartPlaying();
+        GameRun.StartPlaying();
         Achievement_script.Instance.AccrueyAchievementSave(3, Strings.ACCRUE_ACHIEVEMENT[3, 0, 0]);
         GameRun.Do("click btn_achievement", "wait 1", "click btn_accumulate", "wait 0.1");
         Assert.DoesNotContain("(disabled)", GameRun.Show("achievement_row_3/btn_sel_3"));
@@ -54,7 +47,7 @@ public class AchievementTests
     [Fact]
     public void ANewDayStartsTheDailyCountersOver()
     {
-        StartPlaying();
+        GameRun.StartPlaying();
         Achievement_script.Instance.mDay_Gold_pickup = 12;
         Achievement_script.Instance.DayAchievementSave("gold_pickup");
         Prefs.SetString(Prefs.DAY_DATE, "20000101");

@@ -31,6 +31,15 @@ public static class GameRun
     /// <summary>A restart keeps the save folder.</summary>
     public static void Restart(string scene = "MainScene") { Start(scene, CultureInfo.CurrentUICulture.Name, false); }
 
+    /// <summary>A started game past its tutorial, with this much gold.</summary>
+    public static void StartPlaying(long gold = 0)
+    {
+        Start();
+        Do("wait 2");
+        Data.Tutorial_Save(false);
+        Data.Gold_Save(gold);
+    }
+
     public static void Do(params string[] commands)
     {
         foreach (string command in commands) Player.Execute(command);

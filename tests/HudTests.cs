@@ -4,18 +4,10 @@ using Xunit;
 
 public class HudTests
 {
-    static void StartPlaying(long gold = 0)
-    {
-        GameRun.Start();
-        GameRun.Do("wait 2");
-        GameRun.Data.Tutorial_Save(false);
-        GameRun.Data.Gold_Save(gold);
-    }
-
     [Fact]
     public void TabsSwitchScreensAfterTheFadeAndKeepTheHud()
     {
-        StartPlaying();
+        GameRun.StartPlaying();
         GameRun.Do("click btn_tap_2", "wait 0.1", "click btn_tap_3", "wait 2");
         Assert.Equal("StudyScene", BCSceneManager.Instance.SceneName());
         Assert.Contains("<p02_btn_c_sel>", GameRun.Show("btn_tap_2"));
@@ -28,7 +20,7 @@ public class HudTests
     [Fact]
     public void FirstBarOpensSettingsTallAndBackAtTheRootQuits()
     {
-        StartPlaying();
+        GameRun.StartPlaying();
         GameRun.Do("click btn_set", "wait 1");
         GameObject popup = Player.Find("prefab_setting_popup(Clone)");
         Assert.Equal(560f, popup.transform.localPosition.y);
@@ -43,7 +35,7 @@ public class HudTests
     [Fact]
     public void TheGaugeShowsThePercentAndFullAndToastsComeOneAtATime()
     {
-        StartPlaying(4000);
+        GameRun.StartPlaying(4000);
         Main_script.Instance.TextReset();
         Assert.Contains("Label_persent \"80%\"", GameRun.Show("sp_persent_box"));
         GameRun.Data.Gold_Save(6000);
@@ -59,7 +51,7 @@ public class HudTests
     [Fact]
     public void SoundSettingsAreSavedAndMusicFollowsTheClass()
     {
-        StartPlaying();
+        GameRun.StartPlaying();
         Assert.Equal("BG_InGame", AudioController.music);
         GameRun.Do("click btn_set", "wait 1", "click btn_bgm");
         Assert.Equal(0f, Prefs.GetFloat(Prefs.BGM_VOLUM, 1f));
@@ -72,7 +64,7 @@ public class HudTests
     [Fact]
     public void OfflineEarningsArePaidOnResumeButNotAfterAVideo()
     {
-        StartPlaying();
+        GameRun.StartPlaying();
         GameRun.Do("wait 2", "pause", "wait 130", "resume", "wait 1");
         Assert.Contains("prefab_rest_gold_popup(Clone)", GameRun.Show("ob_popup"));
         Assert.Equal(100, GameRun.Data.gameData.gold);
@@ -86,7 +78,7 @@ public class HudTests
     [Fact]
     public void TheGoldVideoIconComesAt360SecondsAndPaysAHundredTaps()
     {
-        StartPlaying();
+        GameRun.StartPlaying();
         GameRun.Do("wait 365");
         Assert.Contains("btn_video_buff", GameRun.Show("ob_first_bar"));
         long before = GameRun.Data.gameData.gold;
@@ -98,7 +90,7 @@ public class HudTests
     [Fact]
     public void TheFreeGemIconOpensTheOfferwallAndAnOfferPays()
     {
-        StartPlaying();
+        GameRun.StartPlaying();
         GameRun.Do("wait 305");
         Assert.Contains("btn_free_jewel", GameRun.Show("ob_first_bar"));
         GameRun.Do("click btn_free_jewel");
@@ -125,7 +117,7 @@ public class HudTests
     [Fact]
     public void AccruedGoldRaisesTheUserLevelAndGivesStudyPoints()
     {
-        StartPlaying();
+        GameRun.StartPlaying();
         Main_script.Instance.UserDatadSave("gold", 5500);
         Assert.Equal(2, GameRun.Data.gameData.user_Level);
         Assert.Equal(2, GameRun.Data.gameData.study_point);
@@ -138,7 +130,7 @@ public class HudTests
     [Fact]
     public void TheTweetedPropertySharePaysThreeGemsAndCloses()
     {
-        StartPlaying();
+        GameRun.StartPlaying();
         GameRun.Do("click btn_tap_1", "wait 2");
         GameObject popup = Main_script.Instance.popupSetting(Prefab_script.Instance.prefab_property_share_popup);
         popup.GetComponent<Property_share_popup>().PopupSetting(6);
@@ -150,7 +142,7 @@ public class HudTests
     [Fact]
     public void TheClassStoryPlaysOnceAndGoesBackToTheProperties()
     {
-        StartPlaying(10000000);
+        GameRun.StartPlaying(10000000);
         GameRun.Do("click btn_tap_1", "wait 2");
         for (int i = 0; i < 7; i++) GameRun.Data.Property_Save(Prefs.PROPERTY_BUY_COMP + "0" + i, true);
         GameRun.Do("click btn_property_7", "wait 1", "click prefab_property_buy_popup(Clone)/btn_iden", "wait 2");

@@ -5,10 +5,7 @@ public class PropertyTests
 {
     static void StartWithGold(long gold)
     {
-        GameRun.Start();
-        GameRun.Do("wait 2");
-        GameRun.Data.Tutorial_Save(false);
-        GameRun.Data.Gold_Save(gold);
+        GameRun.StartPlaying(gold);
         GameRun.Do("click btn_tap_1", "wait 2");
     }
 

@@ -10,18 +10,10 @@ public class RulesTests
 {
     static Main_script Main { get { return Main_script.Instance; } }
 
-    static void StartPlaying(long gold = 0)
-    {
-        GameRun.Start();
-        GameRun.Do("wait 2");
-        GameRun.Data.Tutorial_Save(false);
-        GameRun.Data.Gold_Save(gold);
-    }
-
     [Fact]
     public void NumbersAreShortenedWithALetterPerThousandStep()
     {
-        StartPlaying();
+        GameRun.StartPlaying();
         Assert.Equal("999", Main.ChangeNumberToString(999));
         Assert.Equal("1.23A", Main.ChangeNumberToString(1234));
         Assert.Equal("123.45A", Main.ChangeNumberToString(123456));
@@ -32,7 +24,7 @@ public class RulesTests
     [Fact]
     public void BuyingChecksTheBalanceAndDeductsOnlyWhenBuying()
     {
-        StartPlaying(500);
+        GameRun.StartPlaying(500);
         GameRun.Data.Jewel_Save(20);
         Assert.True(Main.BuyCallBack(500, false));
         Assert.False(Main.BuyCallBack(501, false));
@@ -45,7 +37,7 @@ public class RulesTests
     [Fact]
     public void GoldStopsAtTheCapUnlessTestGoldOrFever()
     {
-        StartPlaying(5000);
+        GameRun.StartPlaying(5000);
         Main.UserDatadSave("gold", 100);
         Assert.Equal(5000, GameRun.Data.gameData.gold);
         Main.UserDatadSave("gold", 100, true);
@@ -59,7 +51,7 @@ public class RulesTests
     [Fact]
     public void BuffDeadlinesOutOfRangeAreReplacedAndNegativeOnesCleared()
     {
-        StartPlaying();
+        GameRun.StartPlaying();
         Prefs.SetInt(Prefs.BUFF_ITEM_JEWEL_BUY_TIME + "0", Main.NowTime() + 20000);
         Prefs.SetInt(Prefs.BUFF_ITEM_VIDEO_TIME + "1", -50);
         Main.BuffTime_reset();
@@ -71,7 +63,7 @@ public class RulesTests
     [Fact]
     public void BuffsSpeedWorkRaiseGoldAndCriticals()
     {
-        StartPlaying();
+        GameRun.StartPlaying();
         prefab_character_script intern = InGame_script.Instance.ob_non_worker.transform.GetChild(0).GetComponent<prefab_character_script>();
         long plain = intern.oneGold_Plus(true);
         for (int i = 0; i < 3; i++) Prefs.SetInt(Prefs.BUFF_ITEM_JEWEL_BUY_TIME + i, Main.NowTime() + 600);
@@ -91,7 +83,7 @@ public class RulesTests
     [Fact]
     public void TheSceneStackPushesPopsAndExitsAtTheRootAndLayersWaitInLine()
     {
-        StartPlaying();
+        GameRun.StartPlaying();
         BCSceneManager.Instance.Action(BCSceneManager.ACTION.ACTION_PUSH, "StoryScene");
         GameRun.Do("wait 1");
         Assert.True(BCSceneManager.Instance.IsContainsScene("InGameScene"));
@@ -116,7 +108,7 @@ public class RulesTests
     [Fact]
     public void RestGoldIsTrimmedToTheCapAndSkippedAfterAnOfferwall()
     {
-        StartPlaying(4990);
+        GameRun.StartPlaying(4990);
         Prefs.SetString(Prefs.RAST_TIME, TimeManager.Instance.Now.AddSeconds(-1300).ToString());
         Main.RestGold();
         Assert.Equal(5000, GameRun.Data.gameData.gold);
@@ -131,7 +123,7 @@ public class RulesTests
     [Fact]
     public void SeatsDiscountsAndTheDoubleTapGuard()
     {
-        StartPlaying(1000);
+        GameRun.StartPlaying(1000);
         InGame_script inGame = InGame_script.Instance;
         Assert.Equal(new Vector3(265, 284, 0).ToString(), inGame.character_position(0, 9).ToString());
         Assert.Equal(new Vector3(35, 128, 0).ToString(), inGame.character_position(1, 5).ToString());
@@ -151,7 +143,7 @@ public class RulesTests
     [Fact]
     public void PropertyPricesLoseTwoPercentAStudyLevelAndImagesSpanTwoClasses()
     {
-        StartPlaying(1000000);
+        GameRun.StartPlaying(1000000);
         GameRun.Data.StudyAbility_Save(1, 3);
         GameRun.Data.Property_Save(Prefs.PROPERTY_BUY_COMP + "05", true);
         GameRun.Data.ClasseLevel_Save(1);
@@ -169,7 +161,7 @@ public class RulesTests
     [Fact]
     public void TheEndingPlaysAtTheLastClassWithAllEight()
     {
-        StartPlaying();
+        GameRun.StartPlaying();
         GameRun.Data.ClasseLevel_Save(9);
         for (int i = 0; i < 8; i++) GameRun.Data.Property_Save(Prefs.PROPERTY_BUY_COMP + "9" + i, true);
         GameRun.Do("click btn_tap_1", "wait 2");
@@ -181,7 +173,7 @@ public class RulesTests
     [Fact]
     public void TheLastStudyLevelHasNoNextStep()
     {
-        StartPlaying();
+        GameRun.StartPlaying();
         GameRun.Data.StudyPoint_Save(100);
         GameRun.Data.StudyAbility_Save(2, 10);
         GameRun.Do("click btn_tap_2", "wait 2", "click study_row_2/btn_upgrade", "wait 1");
@@ -194,7 +186,7 @@ public class RulesTests
     [Fact]
     public void TiersStopAtTheLastAndAllClearCountsTheFourDailyRows()
     {
-        StartPlaying();
+        GameRun.StartPlaying();
         Achievement_script achievement = Achievement_script.Instance;
         GameRun.Data.gameData.accrue_comp[Prefs.ACCRUE_COMP + "gold_pickup"] = 30;
         achievement.AccrueyAchievementSave(0, long.MaxValue / 2);
@@ -216,7 +208,7 @@ public class RulesTests
     [Fact]
     public void ServerSavesOnlyForASignedInPlayerAndKeepTheirRowAcrossRuns()
     {
-        StartPlaying();
+        GameRun.StartPlaying();
         GameRun.Data.DataSeverSave();
         GameRun.Do("wait 1");
         Assert.Empty(Directory.GetFiles(GameRun.SaveFolder, "parse_*"));
@@ -235,7 +227,7 @@ public class RulesTests
     [Fact]
     public void ASaveFaultLogsItsParseException()
     {
-        StartPlaying();
+        GameRun.StartPlaying();
         StringWriter log = new StringWriter();
         TextWriter console = Console.Out;
         Console.SetOut(log);

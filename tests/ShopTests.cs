@@ -13,13 +13,6 @@ public class PaidInapp : BecomeInappManager
 
 public class ShopTests
 {
-    static void StartPlaying()
-    {
-        GameRun.Start();
-        GameRun.Do("wait 2");
-        GameRun.Data.Tutorial_Save(false);
-    }
-
     static void MakeBillingPaid()
     {
         UnityEngine.Object.Destroy(BecomeInappManager.Instance.gameObject);
@@ -30,7 +23,7 @@ public class ShopTests
     [Fact]
     public void TheShopOpensOnItsPagesAndBillingAnswersUnpaid()
     {
-        StartPlaying();
+        GameRun.StartPlaying();
         GameRun.Do("click btn_tap_4", "wait 1");
         Assert.Contains("item_page", GameRun.Show("Prefab_shop_popup(Clone)"));
         GameRun.Do("click Prefab_shop_popup(Clone)/btn_tap_3", "click btn_jewel_0", "wait 1");
@@ -45,7 +38,7 @@ public class ShopTests
     [Fact]
     public void PaidProductsGrantWhatInAppSuccessSaysAndReportRevenue()
     {
-        StartPlaying();
+        GameRun.StartPlaying();
         MakeBillingPaid();
         GameRun.Do("click btn_package", "wait 1", "click btn_package_3", "wait 2");
         Assert.Equal(6, GameRun.Data.gameData.reinforce_list[Prefs.REINFORCE_LEVEL + "7"]);
@@ -63,7 +56,7 @@ public class ShopTests
     [Fact]
     public void InAppProductIdsFollowThePrefixOrder()
     {
-        StartPlaying();
+        GameRun.StartPlaying();
         Main_script.Instance.InAppSuccess(new BecomeInappManager.Product { product_id = "tierglobal_p10000", product_cost = 9900 });
         Assert.Equal(500, GameRun.Data.gameData.study_point);
         Assert.Equal(2000, GameRun.Data.gameData.jewel);
@@ -78,7 +71,7 @@ public class ShopTests
     [Fact]
     public void AGemBuffShowsItsHudIconAndStacksOnWhatIsLeft()
     {
-        StartPlaying();
+        GameRun.StartPlaying();
         GameRun.Data.Jewel_Save(100);
         GameRun.Do("click btn_tap_4", "wait 1", "click btn_item_1", "wait 1", "click Prefab_buff_buy_popup(Clone)/btn_buy", "wait 1");
         Assert.Equal(70, GameRun.Data.gameData.jewel);
@@ -99,7 +92,7 @@ public class ShopTests
     [Fact]
     public void ABuffVideoStartsTheCoolTimeAndAFailedVideoShowsTheToast()
     {
-        StartPlaying();
+        GameRun.StartPlaying();
         GameRun.Do("click btn_tap_4", "wait 1", "click btn_item_0", "wait 1", "click Prefab_buff_buy_popup(Clone)/btn_video", "wait 4");
         Assert.InRange(Main_script.Instance.getBuffTime_video_Real(0), 890, 900);
         GameRun.Do("click btn_item_0", "wait 1");

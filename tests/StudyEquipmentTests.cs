@@ -5,9 +5,7 @@ public class StudyEquipmentTests
 {
     static void StartOnTab(int tab)
     {
-        GameRun.Start();
-        GameRun.Do("wait 2");
-        GameRun.Data.Tutorial_Save(false);
+        GameRun.StartPlaying();
         GameRun.Do("click btn_tap_" + tab, "wait 2");
     }
 
@@ -41,7 +39,7 @@ public class StudyEquipmentTests
         StartOnTab(3);
         GameRun.Data.Jewel_Save(1000);
         GameRun.Do("click equipment_item_1/btn_buy", "wait 1");
-        Assert.Contains(Language.EQUIPMENT_WARNING_MENT[1, 0], GameRun.Show("prefab_equipment_buy_popup(Clone)"));
+        Assert.Contains(Language.EQUIPMENT_WARNING_MENT[1, 0], GameRun.Show("prefab_confirm_popup(Clone)"));
         GameRun.Do("click btn_iden", "wait 1");
         Assert.Equal(700, GameRun.Data.gameData.jewel);
         Assert.True(GameRun.Data.gameData.equipment_buy[Prefs.EQUIPMENT_BUY + 1]);
@@ -50,6 +48,6 @@ public class StudyEquipmentTests
         Assert.Contains("Label_buy \"Take On\"", GameRun.Show("equipment_item_1"));
 
         GameRun.Do("click equipment_item_2/btn_buy", "wait 1");
-        Assert.DoesNotContain(Language.EQUIPMENT_WARNING_MENT[1, 0], GameRun.Show("prefab_equipment_buy_popup(Clone)"));
+        Assert.DoesNotContain(Language.EQUIPMENT_WARNING_MENT[1, 0], GameRun.Show("prefab_confirm_popup(Clone)"));
     }
 }

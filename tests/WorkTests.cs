@@ -4,14 +4,6 @@ using Xunit;
 
 public class WorkTests
 {
-    static void StartPlaying(long gold = 0)
-    {
-        GameRun.Start();
-        GameRun.Do("wait 2");
-        GameRun.Data.Tutorial_Save(false);
-        GameRun.Data.Gold_Save(gold);
-    }
-
     [Fact]
     public void TheScreenIsSetUpFromTheSavedLevels()
     {
@@ -40,7 +32,7 @@ public class WorkTests
     [Fact]
     public void GoldDropsAndATapOrHoverCollectsThem()
     {
-        StartPlaying();
+        GameRun.StartPlaying();
         GameRun.Do("wait 20");
         Assert.Contains("sp_gold", GameRun.Show("ob_non_worker"));
         long before = GameRun.Data.gameData.gold;
@@ -61,7 +53,7 @@ public class WorkTests
     [Fact]
     public void AnUpgradeIsConfirmedPaidAndRaisesTheLevel()
     {
-        StartPlaying(1000);
+        GameRun.StartPlaying(1000);
         GameRun.Do("click btn_reinforce_1", "wait 1");
         Assert.Contains("40", GameRun.Show("prefab_Level_up_popup(Clone)/Label_ment"));
         GameRun.Do("click prefab_Level_up_popup(Clone)/btn_iden", "wait 1");
@@ -81,7 +73,7 @@ public class WorkTests
     [Fact]
     public void GemSlotsNeedGemsAndTheLastLevelIsFull()
     {
-        StartPlaying(1000);
+        GameRun.StartPlaying(1000);
         GameRun.Do("click btn_reinforce_7", "wait 1");
         Assert.Contains("prefab_jewel_lack_popup(Clone)", GameRun.Show("ob_popup"));
         GameRun.Do("click prefab_jewel_lack_popup(Clone)/btn_x", "wait 1");
@@ -100,7 +92,7 @@ public class WorkTests
     [Fact]
     public void TheSafesFifthLevelAsksForAReview()
     {
-        StartPlaying(100000);
+        GameRun.StartPlaying(100000);
         GameRun.Data.Reinfoce_Level_Save(Prefs.REINFORCE_LEVEL + 0, 4);
         GameRun.Data.GoldMaxReplash(4);
         InGame_script.Instance.reinforceListSetting();
@@ -113,7 +105,7 @@ public class WorkTests
     [Fact]
     public void AFeverSpeedsTheWorkersUpAndLocksTheHud()
     {
-        StartPlaying();
+        GameRun.StartPlaying();
         Main_script.Instance.popupSetting(Prefab_script.Instance.prefab_feverTime_popup);
         GameRun.Do("wait 1", "click prefab_feverTime_popup(Clone)/btn_iden", "wait 6");
         Assert.Contains("sp_fever_border", GameRun.Show("ob_fever"));
@@ -130,7 +122,7 @@ public class WorkTests
     [Fact]
     public void APromotionResetsTheSlotsAndGoldAndKeepsTheWorkers()
     {
-        StartPlaying(5000);
+        GameRun.StartPlaying(5000);
         for (int i = 0; i < 8; i++) GameRun.Data.Property_Save(Prefs.PROPERTY_BUY_COMP + "0" + i, true);
         GameRun.Data.Reinfoce_Level_Save(Prefs.REINFORCE_LEVEL + 7, 2);
         GameRun.Data.Reinfoce_Level_Save(Prefs.REINFORCE_LEVEL + 3, 4);

@@ -24,8 +24,7 @@ public static class PrefabLayouts
 		prefabs.prefab_rest_gold_popup = Popup<Rest_gold_popup>(holder, "prefab_rest_gold_popup", false).gameObject;
 		prefabs.prefab_property_buy_popup = Popup<Property_buy_popup>(holder, "prefab_property_buy_popup", true).gameObject;
 		prefabs.prefab_property_share_popup = Popup<Property_share_popup>(holder, "prefab_property_share_popup", true).gameObject;
-		prefabs.prefab_study_popup = Popup<Study_popup>(holder, "prefab_study_popup", true).gameObject;
-		prefabs.prefab_equipment_buy_popup = Popup<Equipment_buy_popup>(holder, "prefab_equipment_buy_popup", true).gameObject;
+		prefabs.prefab_confirm_popup = Popup<Confirm_popup>(holder, "prefab_confirm_popup", true).gameObject;
 		prefabs.prefab_setting_popup = SettingPopup(holder);
 		prefabs.prefab_achievement_popup = AchievementLayouts.Popup(holder);
 		prefabs.Prefab_shop_popup = ShopLayouts.Popup(holder);

@@ -1,17 +1,17 @@
 using UnityEngine;
 
 /// <summary>
-/// Confirms buying a golden item with gems.
+/// A message with confirm and cancel; confirm runs the action it was given once it has closed.
 /// </summary>
-public class Equipment_buy_popup : Base_popup
+public class Confirm_popup : Base_popup
 {
 	public UILabel Label_x;
 
-	private int mIndex;
+	private System.Action mConfirm;
 
-	public void PopupSetting(int index, string ment)
+	public void PopupSetting(string ment, System.Action confirm)
 	{
-		mIndex = index;
+		mConfirm = confirm;
 		PopupSetting(ment);
 		Label_x.text = Language.POPUP_BTN[Strings.LANGUAGE_TYPE, 0];
 	}
@@ -21,7 +21,7 @@ public class Equipment_buy_popup : Base_popup
 		base.onClick_button(_button);
 		if (_button.name == "btn_iden")
 		{
-			Equipment_script.Instance.ItemBuy(mIndex);
+			mConfirm();
 		}
 	}
 }
