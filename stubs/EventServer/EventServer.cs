@@ -87,8 +87,7 @@ public class EventServer
         string events = args.Length > 1 ? File.ReadAllText(args[1]) : "[]";
         EventServer server = new EventServer(port, events);
         server.Start();
-        Console.WriteLine("Event server on 127.0.0.1:" + port + " (Enter or end of input stops it)");
-        Console.ReadLine();
-        server.Stop();
+        Console.WriteLine("Event server on 127.0.0.1:" + port + " (it runs until stopped)");
+        System.Threading.Thread.Sleep(System.Threading.Timeout.Infinite);
     }
 }

@@ -29,7 +29,9 @@ namespace UnityEngine
         /// <summary>Empties the scene: every object is gone at once and the clock restarts.</summary>
         public static void Reset()
         {
-            foreach (GameObject root in roots.ToArray()) DestroyNow(root);
+            // Objects that OnDisable or OnDestroy create on the way out go too.
+            for (int pass = 0; pass < 3 && roots.Count > 0; pass++)
+                foreach (GameObject root in roots.ToArray()) DestroyNow(root);
             roots.Clear();
             destroyQueue.Clear();
             coroutines.Clear();
