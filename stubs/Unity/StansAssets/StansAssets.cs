@@ -1,8 +1,10 @@
 // Stand-in for Stan's Assets: the MonoBehaviour singleton pattern (SA.Pattern.Singleton) and the
-// Twitter and Facebook services. Sign-in services are not rebuilt: these sign in at once, log each
-// post and report success through the same events the real ones use. The Facebook user id is the
-// setting $FACEBOOK_USER_ID (default "10000000000001").
+// Twitter and Facebook services. Sign-in services are not rebuilt: these sign in at once (reporting
+// on the next frame, as the real ones report later), log each post and report success through the
+// same events the real ones use. The Facebook user id is the setting $FACEBOOK_USER_ID (default
+// "10000000000001").
 using System;
+using System.Collections;
 using UnityEngine;
 
 namespace SA.Pattern
@@ -56,8 +58,11 @@ public class SPTwitter : SA.Pattern.Singleton<SPTwitter>
 
     public void Init() { if (OnTwitterInitedAction != null) OnTwitterInitedAction(new TWResult(true)); }
 
-    public void AuthenticateUser()
+    public void AuthenticateUser() { StartCoroutine(Authenticate()); }
+
+    IEnumerator Authenticate()
     {
+        yield return null;
         IsAuthed = true;
         if (OnAuthCompleteAction != null) OnAuthCompleteAction(new TWResult(true));
     }
@@ -90,8 +95,11 @@ public class SPFacebook : SA.Pattern.Singleton<SPFacebook>
 
     public void Init() { if (OnInitCompleteAction != null) OnInitCompleteAction(); }
 
-    public void Login()
+    public void Login() { StartCoroutine(SignIn()); }
+
+    IEnumerator SignIn()
     {
+        yield return null;
         IsLoggedIn = true;
         Debug.Log("SPFacebook.Login " + UserId);
         if (OnAuthCompleteAction != null) OnAuthCompleteAction(new FB_Result(true));
