@@ -60,6 +60,7 @@ public class OnlineTests
             int failed = 0;
             TimeEventManager.Instance.OnConnectionFailed += () => failed++;
             GameRun.Do("wait 3");
+            Assert.Equal(1, failed);
             Assert.Equal(0, GameRun.Data.gameData.jewel);
             Assert.Equal(string.Empty, Prefs.GetString(Prefs.COUPON_USER_ID, string.Empty));
             Assert.False(PlayerPrefs.HasKey("BecomeUserID"));

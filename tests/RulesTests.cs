@@ -209,16 +209,16 @@ public class RulesTests
     public void ServerSavesOnlyForASignedInPlayerAndKeepTheirRowAcrossRuns()
     {
         GameRun.StartPlaying();
-        GameRun.Data.DataSeverSave();
+        Engine.Run(() => GameRun.Data.DataSeverSave());
         GameRun.Do("wait 1");
         Assert.Empty(Directory.GetFiles(GameRun.SaveFolder, "parse_*"));
 
         Prefs.SetString(Prefs.FACE_BOOK_ID, "fb-9");
-        GameRun.Data.DataSeverSave();
+        Engine.Run(() => GameRun.Data.DataSeverSave());
         GameRun.Do("wait 1");
         GameRun.Restart();
         GameRun.Do("wait 2");
-        GameRun.Data.DataSeverSave();
+        Engine.Run(() => GameRun.Data.DataSeverSave());
         GameRun.Do("wait 1");
         string rows = File.ReadAllText(Directory.GetFiles(GameRun.SaveFolder, "parse_*")[0]);
         Assert.Single(System.Text.Json.Nodes.JsonNode.Parse(rows)["GameData"].AsArray());
@@ -235,7 +235,7 @@ public class RulesTests
         {
             BecomeParseServer.Instance.checkParseObject("GameData").ObjectId = "missing";
             Prefs.SetString(Prefs.FACE_BOOK_ID, "fb-1");
-            GameRun.Data.DataSeverSave();
+            Engine.Run(() => GameRun.Data.DataSeverSave());
             GameRun.Do("wait 1");
         }
         finally { Console.SetOut(console); }
