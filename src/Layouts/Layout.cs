@@ -72,11 +72,4 @@ public static class Layout
 		for (int i = 0; i < count; i++) sprites[i] = new Sprite(prefix + i);
 		return sprites;
 	}
-
-	public static UILabel[] Labels(GameObject parent, string prefix, int count)
-	{
-		UILabel[] labels = new UILabel[count];
-		for (int i = 0; i < count; i++) labels[i] = Label(parent, prefix + i);
-		return labels;
-	}
 }

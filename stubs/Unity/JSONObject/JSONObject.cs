@@ -30,8 +30,6 @@ public class JSONObject
 
     public long i { get { return node is JsonValue v ? (v.TryGetValue(out long l) ? l : long.Parse(v.ToString())) : 0; } }
 
-    public float n { get { return node is JsonValue v ? float.Parse(v.ToString(), System.Globalization.CultureInfo.InvariantCulture) : 0f; } }
-
     public List<JSONObject> list
     {
         get

@@ -106,8 +106,6 @@ public abstract class UITweener : MonoBehaviour
 
     public void ResetToBeginning() { elapsed = 0f; Sample(0f); }
 
-    public void PlayForward() { elapsed = 0f; enabled = true; }
-
     protected static T Begin<T>(GameObject go, float duration) where T : UITweener
     {
         T comp = go.GetComponent<T>();

@@ -86,7 +86,6 @@ namespace Parse
 
         public object this[string key]
         {
-            get { return values.ContainsKey(key) ? Get<object>(key) : null; }
             set { values[key] = JsonSerializer.SerializeToNode(value); }
         }
 
@@ -169,16 +168,6 @@ namespace Parse
         }
 
         public Task<T> FirstOrDefaultAsync() { return ParseStore.Run(() => First(row => true)); }
-
-        public Task<T> FirstAsync()
-        {
-            return ParseStore.Run(() =>
-            {
-                T found = First(row => true);
-                if (found == null) throw new ParseException(ParseException.ErrorCode.ObjectNotFound, "No results matched the query.");
-                return found;
-            });
-        }
 
         public Task<T> GetAsync(string objectId)
         {

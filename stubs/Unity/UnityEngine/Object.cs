@@ -41,8 +41,6 @@ namespace UnityEngine
 
         public static void Destroy(Object obj) { Engine.Destroy(obj); }
 
-        public static void DontDestroyOnLoad(Object target) { }
-
         public static Object FindObjectOfType(Type type) { return Engine.FindObjectOfType(type); }
     }
 
@@ -134,7 +132,6 @@ namespace UnityEngine
         public override string name { get { return m_GameObject.name; } set { m_GameObject.name = value; } }
 
         public T GetComponent<T>() { return m_GameObject.GetComponent<T>(); }
-        public Component GetComponent(Type type) { return m_GameObject.GetComponent(type); }
         public void SendMessage(string methodName, object value) { m_GameObject.SendMessage(methodName, value); }
     }
 
@@ -163,11 +160,9 @@ namespace UnityEngine
         public void StopCoroutine(IEnumerator routine) { Engine.StopCoroutine(this, routine); }
 
         public void StopCoroutine(Coroutine routine) { Engine.StopCoroutine(routine); }
-
-        public void StopAllCoroutines() { Engine.StopAllCoroutines(this); }
     }
 
-    public class Transform : Component, IEnumerable
+    public class Transform : Component
     {
         [NonSerialized] internal Transform m_Parent;
         [NonSerialized] internal readonly List<Transform> children = new List<Transform>();
@@ -178,7 +173,6 @@ namespace UnityEngine
         public Vector3 localPosition { get { return m_LocalPosition; } set { m_LocalPosition = value; } }
         public Vector3 localScale { get { return m_LocalScale; } set { m_LocalScale = value; } }
         public Quaternion localRotation { get { return m_LocalRotation; } set { m_LocalRotation = value; } }
-        public Vector3 position { get { return m_LocalPosition; } set { m_LocalPosition = value; } }
 
         public Transform parent { get { return m_Parent; } set { SetParent(value); } }
         public int childCount { get { return children.Count; } }
@@ -203,8 +197,6 @@ namespace UnityEngine
         }
 
         public Transform FindChild(string name) { return Find(name); }
-
-        public IEnumerator GetEnumerator() { return new List<Transform>(children).GetEnumerator(); }
     }
 
     [AttributeUsage(AttributeTargets.Field)]

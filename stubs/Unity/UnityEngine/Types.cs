@@ -32,7 +32,6 @@ namespace UnityEngine
     {
         public float eulerX, eulerY, eulerZ;
         public static Quaternion Euler(float x, float y, float z) { return new Quaternion { eulerX = x, eulerY = y, eulerZ = z }; }
-        public static Quaternion identity { get { return new Quaternion(); } }
     }
 
     public struct Color
@@ -119,10 +118,7 @@ namespace UnityEngine
         [NonSerialized] float playTime = -1f;
         [NonSerialized] int nextEvent;
 
-        public bool isPlaying { get { return playTime >= 0f; } }
-
         public void Play(int stateNameHash) { playTime = 0f; nextEvent = 0; }
-        public void Play(string stateName) { Play(0); }
         public void Stop() { playTime = -1f; }
 
         void OnEnable() { Play(0); }
