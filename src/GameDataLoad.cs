@@ -187,16 +187,6 @@ public class GameDataLoad : SA.Pattern.Singleton<GameDataLoad>
 		Prefs.SetBool(Prefs.HELPER_BUY + index, buy);
 	}
 
-	public void Accrue_Save(string name, long achievement, int comp, int number)
-	{
-		gameData.accrue_achievement[Prefs.ACCRUE_ACHIEVEMENT + name] = achievement;
-		gameData.accrue_comp[Prefs.ACCRUE_COMP + name] = comp;
-		gameData.accrue_number[Prefs.ACCRUE_NUMBER + name] = number;
-		Prefs.SetLong(Prefs.ACCRUE_ACHIEVEMENT + name, achievement);
-		Prefs.SetInt(Prefs.ACCRUE_COMP + name, comp);
-		Prefs.SetInt(Prefs.ACCRUE_NUMBER + name, number);
-	}
-
 	/// <summary>
 	/// Uploads the save of a player signed in with Facebook; nothing for anyone else. With
 	/// _skipWhileSaving a save already on its way makes this one wait for the next call.
@@ -242,8 +232,9 @@ public class GameDataLoad : SA.Pattern.Singleton<GameDataLoad>
 		foreach (KeyValuePair<string, bool> pair in gameData.equipment_buy) Prefs.SetBool(pair.Key, pair.Value);
 		foreach (KeyValuePair<string, bool> pair in gameData.helper_buy) Prefs.SetBool(pair.Key, pair.Value);
 		foreach (KeyValuePair<string, bool> pair in gameData.property_buy_comp) Prefs.SetBool(pair.Key, pair.Value);
-		foreach (string name in Achievement_script.Instance.mAccrueName)
-			Accrue_Save(name, gameData.accrue_achievement[Prefs.ACCRUE_ACHIEVEMENT + name], gameData.accrue_comp[Prefs.ACCRUE_COMP + name], gameData.accrue_number[Prefs.ACCRUE_NUMBER + name]);
+		foreach (KeyValuePair<string, long> pair in gameData.accrue_achievement) Prefs.SetLong(pair.Key, pair.Value);
+		foreach (KeyValuePair<string, int> pair in gameData.accrue_comp) Prefs.SetInt(pair.Key, pair.Value);
+		foreach (KeyValuePair<string, int> pair in gameData.accrue_number) Prefs.SetInt(pair.Key, pair.Value);
 
 		GoldMaxReplash(gameData.reinforce_list[Prefs.REINFORCE_LEVEL + 0]);
 		Main_script.Instance.TextReset();
