@@ -6,7 +6,7 @@ using UnityEngine.SceneManagement;
 /// <summary>
 /// The scene stack: replace (the tabs), push (the story) and back. Each change raises
 /// SceneChageStart, waits sceneChageStartDelay (read after the event, which may set it), swaps
-/// the scene and raises SceneChageEnd. Back at the root raises Exit.
+/// the scene and raises SceneChageEnd once the new scene has started. Back at the root raises Exit.
 /// </summary>
 public class BCSceneManager : SA.Pattern.Singleton<BCSceneManager>
 {
@@ -68,6 +68,8 @@ public class BCSceneManager : SA.Pattern.Singleton<BCSceneManager>
 
 		SceneManager.LoadScene(sceneName, LoadSceneMode.Additive);
 		mStack.Add(new SceneInfo { name = sceneName, scene = GameObject.Find(sceneName) });
+		//로드한 씬은 다음 프레임에 시작한다
+		yield return null;
 		mChanging = false;
 		if (SceneChageEnd != null) SceneChageEnd(sceneName);
 	}

@@ -32,4 +32,24 @@ public class StartTests
         Assert.Contains("Label_gold \"1.23A\"", GameRun.Show("btn_gold"));
         Assert.Contains("Label_jewel \"7\"", GameRun.Show("btn_jewel"));
     }
+
+    [Fact]
+    public void ARestartWithOfflineGoldDuePaysItOnceAndLabelsTheRows()
+    {
+        GameRun.StartPlaying();
+        Prefs.SetString(Prefs.RAST_TIME, TimeManager.Instance.Now.AddSeconds(-1300).ToString());
+        GameRun.Restart();
+        GameRun.Do("wait 3");
+        Assert.Contains("prefab_rest_gold_popup(Clone)", GameRun.Show("ob_popup"));
+        Assert.Contains("Label_level \"Lv1\"", GameRun.Show("btn_reinforce_7"));
+        Assert.Contains("prefab_character(Clone)", GameRun.Show("ob_non_worker"));
+        Assert.Equal(0, Engine.ExceptionCount);
+        long gold = GameRun.Data.gameData.gold;
+        Assert.True(gold > 0);
+
+        GameRun.Restart();
+        GameRun.Do("wait 3");
+        Assert.DoesNotContain("prefab_rest_gold_popup(Clone)", GameRun.Show("ob_popup"));
+        Assert.Equal(gold, GameRun.Data.gameData.gold);
+    }
 }
