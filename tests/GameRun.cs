@@ -14,7 +14,7 @@ public static class GameRun
 {
     public static string SaveFolder;
 
-    public static void Start(string scene = "MainScene", string culture = "en-US", bool freshSave = true)
+    public static void Start(string scene = "MainScene", string lang = "en_US.UTF-8", bool freshSave = true)
     {
         if (freshSave || SaveFolder == null)
         {
@@ -22,14 +22,16 @@ public static class GameRun
             Directory.CreateDirectory(SaveFolder);
         }
         Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", SaveFolder);
-        CultureInfo.CurrentCulture = CultureInfo.CurrentUICulture = new CultureInfo(culture);
+        // A player started under LANG gets that culture; the engine sets its own.
+        Environment.SetEnvironmentVariable("LANG", lang);
+        CultureInfo.CurrentCulture = new CultureInfo(lang.Substring(0, 5).Replace('_', '-'));
         Engine.Reset();
         UnityEngine.Random.InitState(7);
         Game.Start(scene);
     }
 
     /// <summary>A restart keeps the save folder.</summary>
-    public static void Restart(string scene = "MainScene") { Start(scene, CultureInfo.CurrentUICulture.Name, false); }
+    public static void Restart(string scene = "MainScene") { Start(scene, Environment.GetEnvironmentVariable("LANG"), false); }
 
     /// <summary>A started game past its tutorial, with this much gold.</summary>
     public static void StartPlaying(long gold = 0)

@@ -6,14 +6,14 @@ public class StartTests
     [Fact]
     public void StartBuildsTheHudInTheSystemLanguageAndOpensTheWorkScreen()
     {
-        GameRun.Start(culture: "ko-KR");
+        GameRun.Start(lang: "ko_KR.UTF-8");
         GameRun.Do("wait 3");
         Assert.Contains("Label \"강화\"", GameRun.Show("btn_tap_0"));
         Assert.Equal("InGameScene", BCSceneManager.Instance.SceneName());
         Assert.Contains("Label_class", GameRun.Show("InGameScene"));
         Assert.Equal(0, Engine.ExceptionCount);
 
-        GameRun.Start(culture: "en-US");
+        GameRun.Start(lang: "en_US.UTF-8");
         GameRun.Do("wait 3");
         Assert.Contains("Label \"Strength\"", GameRun.Show("btn_tap_0"));
     }
@@ -51,5 +51,20 @@ public class StartTests
         GameRun.Do("wait 3");
         Assert.DoesNotContain("prefab_rest_gold_popup(Clone)", GameRun.Show("ob_popup"));
         Assert.Equal(gold, GameRun.Data.gameData.gold);
+    }
+
+    [Fact]
+    public void ASaveMadeUnderAnotherLanguageStartsAgain()
+    {
+        GameRun.Start(lang: "ko_KR.UTF-8");
+        GameRun.Do("wait 2");
+        GameRun.Data.Tutorial_Save(false);
+        GameRun.Do("wait 2");
+        Assert.NotEqual(string.Empty, Prefs.GetString(Prefs.RAST_TIME, string.Empty));
+        GameRun.Start(lang: "en_US.UTF-8", freshSave: false);
+        GameRun.Do("wait 3");
+        Assert.Equal(0, Engine.ExceptionCount);
+        Assert.Contains("Label \"Strength\"", GameRun.Show("btn_tap_0"));
+        Assert.Contains("Label_level \"Lv1\"", GameRun.Show("btn_reinforce_0"));
     }
 }

@@ -4,6 +4,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Reflection;
 using System.Threading;
 using System.Threading.Tasks;
@@ -26,6 +27,14 @@ namespace UnityEngine
         public static int ExceptionCount;
         public static int FrameCount;
 
+        /// <summary>The scripts run in the invariant culture, as in Unity's player, whatever LANG says.</summary>
+        static Engine() { InvariantCulture(); }
+
+        static void InvariantCulture()
+        {
+            CultureInfo.DefaultThreadCurrentCulture = CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
+        }
+
         /// <summary>Empties the scene: every object is gone at once and the clock restarts.</summary>
         public static void Reset()
         {
@@ -43,6 +52,7 @@ namespace UnityEngine
             Application.isQuitting = false;
             Player.Paused = false;
             PlayerPrefs.Reload();
+            InvariantCulture();
         }
 
         internal static void Register(GameObject go) { roots.Add(go); }

@@ -3,7 +3,6 @@
 // binaries) and PlayerPrefs (a file under persistentDataPath, written through on every set).
 using System;
 using System.Collections.Generic;
-using System.Globalization;
 using System.IO;
 using System.Security.Cryptography;
 using System.Text;
@@ -29,13 +28,12 @@ namespace UnityEngine
             }
         }
 
-        /// <summary>From the process culture (LANG): ko gives Korean; an unknown culture gives English.</summary>
+        /// <summary>From LANG: ko_KR.UTF-8 gives Korean; an unknown language gives English.</summary>
         public static SystemLanguage systemLanguage
         {
             get
             {
-                string name = CultureInfo.CurrentUICulture.Name;
-                if (name.Length == 0) name = (Environment.GetEnvironmentVariable("LANG") ?? string.Empty).Replace('_', '-');
+                string name = (Environment.GetEnvironmentVariable("LANG") ?? string.Empty).Replace('_', '-');
                 if (name.StartsWith("ko")) return SystemLanguage.Korean;
                 if (name.StartsWith("ja")) return SystemLanguage.Japanese;
                 if (name.StartsWith("zh-TW") || name.StartsWith("zh-HK") || name.StartsWith("zh-Hant")) return SystemLanguage.ChineseTraditional;
