@@ -205,7 +205,8 @@ public class GameDataLoad : SA.Pattern.Singleton<GameDataLoad>
 	}
 
 	/// <summary>
-	/// The server row replaces the local save: gameData and Prefs, then the HUD is refreshed.
+	/// The server row replaces the local save: gameData and Prefs, then the HUD is refreshed and the
+	/// open scene starts again from it.
 	/// </summary>
 	public void ServerDataLoad(ParseObject obj)
 	{
@@ -241,5 +242,7 @@ public class GameDataLoad : SA.Pattern.Singleton<GameDataLoad>
 		Main_script.Instance.NextUserLevelUpGold();
 		Main_script.Instance.StudyPointReplash();
 		Main_script.Instance.ClasseUpGauge();
+		//열려 있는 씬을 불러온 데이터로 다시 연다
+		BCSceneManager.Instance.Action(BCSceneManager.ACTION.ACTION_REPLACE, BCSceneManager.Instance.SceneName());
 	}
 }

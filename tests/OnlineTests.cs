@@ -92,6 +92,8 @@ public class OnlineTests
             Assert.Equal(3, GameRun.Data.gameData.reinforce_list[Prefs.REINFORCE_LEVEL + 1]);
             Assert.Equal(3, Prefs.GetInt(Prefs.REINFORCE_LEVEL + 1, 0));
             Assert.Contains("Label_jewel \"77\"", GameRun.Show("btn_jewel"));
+            GameRun.Do("wait 2");
+            Assert.Contains("Label_level \"Lv4\"", GameRun.Show("btn_reinforce_1"));
             Assert.Equal(0, Engine.ExceptionCount);
         }
         finally { Environment.SetEnvironmentVariable("PARSE_DATA_PATH", null); }
