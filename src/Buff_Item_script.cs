@@ -25,8 +25,19 @@ public class Buff_Item_script : MonoBehaviour
 		Label_ment_video.text = Language.BUFF_ITEM_EX_POPUP[Strings.LANGUAGE_TYPE, 0, type];
 		Label_ment_buy.text = Language.BUFF_ITEM_EX_POPUP[Strings.LANGUAGE_TYPE, 1, type];
 		Label_btn_buy.text = Language.BUFF_ITEM_BTN[Strings.LANGUAGE_TYPE, 1] + " " + mPrice;
-		bool cooling = Main_script.Instance.getVideoBuffCoolTime_Real(type) > 0;
-		Label_btn_video.text = cooling ? Main_script.Instance.getStrVideoBuffCoolTime(type) : Language.BUFF_ITEM_BTN[Strings.LANGUAGE_TYPE, 0];
+		VideoSetting();
+	}
+
+	//열려 있는 동안 동영상 쿨타임을 보여준다
+	void Update()
+	{
+		VideoSetting();
+	}
+
+	void VideoSetting()
+	{
+		bool cooling = Main_script.Instance.getVideoBuffCoolTime_Real(mType) > 0;
+		Label_btn_video.text = cooling ? Main_script.Instance.getStrVideoBuffCoolTime(mType) : Language.BUFF_ITEM_BTN[Strings.LANGUAGE_TYPE, 0];
 		btn_video.GetComponent<UIButton>().enabled = !cooling;
 	}
 

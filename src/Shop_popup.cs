@@ -40,8 +40,8 @@ public class Shop_popup : BCLayer
 			{
 				Label_item_name[i].text = Language.BUFF_ITEM_NAME[Strings.LANGUAGE_TYPE, i];
 				Label_item_ex[i].text = Language.BUFF_ITEM_EX[Strings.LANGUAGE_TYPE, i];
-				Label_item_time[i].text = Main_script.Instance.getBuffTimeBuy_Real(i) > 0 ? Language.BUFF_USE[Strings.LANGUAGE_TYPE] + " " + Main_script.Instance.getStrBuffTime_buy(i) : string.Empty;
 			}
+			ItemTimeSetting();
 		}
 		else
 		{
@@ -49,6 +49,23 @@ public class Shop_popup : BCLayer
 			{
 				Label_jewel_price[i].text = Language.SHOP_JEWEL_INAPP_PRICE[Strings.LANGUAGE_TYPE, i];
 			}
+		}
+	}
+
+	//아이템 페이지가 열려 있는 동안 남은 시간을 보여준다
+	void Update()
+	{
+		if (pages[(int)SHOP_PAGE.ABILITY].activeSelf)
+		{
+			ItemTimeSetting();
+		}
+	}
+
+	void ItemTimeSetting()
+	{
+		for (int i = 0; i < (int)BUFF_ITEM_TYPE.MAX; i++)
+		{
+			Label_item_time[i].text = Main_script.Instance.getBuffTimeBuy_Real(i) > 0 ? Language.BUFF_USE[Strings.LANGUAGE_TYPE] + " " + Main_script.Instance.getStrBuffTime_buy(i) : string.Empty;
 		}
 	}
 

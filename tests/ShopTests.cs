@@ -1,4 +1,5 @@
 using System;
+using System.Threading;
 using UnityEngine;
 using Xunit;
 
@@ -76,6 +77,11 @@ public class ShopTests
         GameRun.Do("click btn_tap_4", "wait 1", "click btn_item_1", "wait 1", "click Prefab_buff_buy_popup(Clone)/btn_buy", "wait 1");
         Assert.Equal(70, GameRun.Data.gameData.jewel);
         Assert.InRange(Main_script.Instance.getBuffTimeBuy_Real(1), 3590, 3600);
+        string shown = GameRun.Show("btn_item_1/Label_time");
+        Assert.Contains(Language.BUFF_USE[1], shown);
+        Thread.Sleep(1100); // the buff clock is the real one
+        GameRun.Do("wait 0.1");
+        Assert.NotEqual(shown, GameRun.Show("btn_item_1/Label_time"));
         Assert.Contains("btn_buff_2", GameRun.Show("Grid_buff"));
         GameRun.Do("click btn_buff_2", "wait 0.6");
         Assert.Contains(Language.BUFF_EX[1, 1], GameRun.Show("sp_buff_time_box"));
@@ -96,7 +102,11 @@ public class ShopTests
         GameRun.Do("click btn_tap_4", "wait 1", "click btn_item_0", "wait 1", "click Prefab_buff_buy_popup(Clone)/btn_video", "wait 4");
         Assert.InRange(Main_script.Instance.getBuffTime_video_Real(0), 890, 900);
         GameRun.Do("click btn_item_0", "wait 1");
-        Assert.Contains("(disabled)", GameRun.Show("Prefab_buff_buy_popup(Clone)/btn_video"));
+        string shown = GameRun.Show("Prefab_buff_buy_popup(Clone)/btn_video");
+        Assert.Contains("(disabled)", shown);
+        Thread.Sleep(1100);
+        GameRun.Do("wait 0.1");
+        Assert.NotEqual(shown, GameRun.Show("Prefab_buff_buy_popup(Clone)/btn_video"));
         Assert.Equal(1, Prefs.GetInt(Prefs.BOUNS_ACHIEVEMENT_VIDEO, 0));
 
         Environment.SetEnvironmentVariable("VIDEO_ADS_FAIL", "1");
