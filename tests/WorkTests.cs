@@ -90,6 +90,23 @@ public class WorkTests
     }
 
     [Fact]
+    public void SlotsOneToFiveStopAtTheirTwentiethLevel()
+    {
+        GameRun.StartPlaying();
+        for (int slot = 1; slot <= 5; slot++)
+        {
+            GameRun.Data.Gold_Save(100000000);
+            GameRun.Data.Reinfoce_Level_Save(Prefs.REINFORCE_LEVEL + slot, 18);
+            InGame_script.Instance.reinforceListSetting();
+            GameRun.Do("click btn_reinforce_" + slot, "wait 1", "click prefab_Level_up_popup(Clone)/btn_iden", "wait 1");
+            Assert.Equal(19, GameRun.Data.gameData.reinforce_list[Prefs.REINFORCE_LEVEL + slot]);
+            Assert.Contains("Label_full \"FULL\"", GameRun.Show("btn_reinforce_" + slot));
+        }
+        GameRun.Do("wait 5");
+        Assert.Equal(0, Engine.ExceptionCount);
+    }
+
+    [Fact]
     public void TheSafesFifthLevelAsksForAReview()
     {
         GameRun.StartPlaying(100000);
