@@ -51,6 +51,19 @@ public class WorkTests
     }
 
     [Fact]
+    public void AnInternWhoseBoxIsTakenGoesBackToWork()
+    {
+        GameRun.StartPlaying();
+        GameRun.Data.Reinfoce_Level_Save(Prefs.REINFORCE_LEVEL + 3, 19);
+        for (int i = 0; i < 600 && !GameRun.Show("ob_non_worker").Contains("sp_jewel_box"); i++) GameRun.Do("wait 0.5");
+        Assert.Contains("sp_jewel_box", GameRun.Show("ob_non_worker"));
+        GameRun.Do("click sp_jewel_box", "wait 1.5");
+        long gold = GameRun.Data.gameData.gold;
+        GameRun.Do("wait 20");
+        Assert.True(GameRun.Data.gameData.gold > gold);
+    }
+
+    [Fact]
     public void AnUpgradeIsConfirmedPaidAndRaisesTheLevel()
     {
         GameRun.StartPlaying(1000);

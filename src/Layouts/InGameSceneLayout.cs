@@ -68,7 +68,12 @@ public static class InGameSceneLayout
 	static SkeletonDataAsset[] Skeletons(string prefix, int count)
 	{
 		SkeletonDataAsset[] assets = new SkeletonDataAsset[count];
-		for (int i = 0; i < count; i++) assets[i] = new SkeletonDataAsset(prefix + i);
+		for (int i = 0; i < count; i++)
+		{
+			assets[i] = new SkeletonDataAsset(prefix + i);
+			//돈 줍기는 상자를 여는 1.2초보다 길다 (TimeScale 0.9)
+			assets[i].durations["0_money"] = 1.5f;
+		}
 		return assets;
 	}
 }
