@@ -56,7 +56,7 @@ public class Buff_Item_script : MonoBehaviour
 			}
 			else
 			{
-				Main_script.Instance.popupSetting(Prefab_script.Instance.prefab_jewel_lack_popup);
+				Main_script.Instance.popupSetting(Prefab_script.Instance.prefab_jewel_lack_popup, true, true);
 			}
 		}
 		Main_script.Instance.popupClose(true);

@@ -90,9 +90,10 @@ public class ShopTests
         Assert.InRange(Main_script.Instance.getBuffTimeBuy_Real(1), 7180, 7200);
         GameRun.Data.Jewel_Save(0);
         GameRun.Do("click btn_item_0", "wait 1", "click Prefab_buff_buy_popup(Clone)/btn_buy", "wait 1");
-        Assert.DoesNotContain("prefab_jewel_lack_popup(Clone)", GameRun.Show("ob_popup"));
-        GameRun.Do("click Prefab_shop_popup(Clone)/btn_x", "wait 1");
         Assert.Contains("prefab_jewel_lack_popup(Clone)", GameRun.Show("ob_popup"));
+        GameRun.Do("click prefab_jewel_lack_popup(Clone)/btn_x", "wait 1");
+        Assert.Contains("Prefab_shop_popup(Clone)", GameRun.Show("ob_popup"));
+        Assert.DoesNotContain("prefab_jewel_lack_popup(Clone)", GameRun.Show("ob_popup"));
     }
 
     [Fact]
