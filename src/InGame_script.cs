@@ -75,6 +75,9 @@ public class InGame_script : BCScene
 
 	private bool mDisable;
 
+	private Coroutine mFeverCheck;
+	private Coroutine mSecondGold;
+
 	private void Start()
 	{
 		Instance = this;
@@ -163,16 +166,17 @@ public class InGame_script : BCScene
 
     private void OnEnable()
     {
-		StartCoroutine(feverCheck());
-		StartCoroutine(SecondGold()); //1초마다 보유골드 증가시키는 코루틴
+        mDisable = false;
+		mFeverCheck = StartCoroutine(feverCheck());
+		mSecondGold = StartCoroutine(SecondGold()); //1초마다 보유골드 증가시키는 코루틴
     }
 
     //게임 끌 시 코루틴 정지
     private void OnDisable()
     {
         mDisable = true;
-        StopCoroutine(feverCheck());
-		StopCoroutine(SecondGold());
+        StopCoroutine(mFeverCheck);
+		StopCoroutine(mSecondGold);
     }
 
     /// <summary>
@@ -1078,7 +1082,8 @@ public class InGame_script : BCScene
 	//레벨업 걷기
 	public void UserLevelUpAnimation()
 	{
-        // Set in OnDisable, so no level-up walk or text starts once this object is disabled.
+        // Set in OnDisable and cleared in OnEnable, so no level-up walk or text starts while this
+        // object is disabled.
         if (mDisable)//게임 종료 시 애니메이션 끄기
             return;
 

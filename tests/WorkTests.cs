@@ -27,6 +27,15 @@ public class WorkTests
         long gold = GameRun.Data.gameData.gold;
         GameRun.Do("wait 3");
         Assert.True(GameRun.Data.gameData.gold >= gold + 40);
+
+        // Disabled and enabled again, the screen pays its per-second gold once a second.
+        GameRun.Data.Property_Save(Prefs.PROPERTY_BUY_COMP + "13", true);
+        InGame_script.Instance.enabled = false;
+        InGame_script.Instance.enabled = true;
+        gold = GameRun.Data.gameData.gold;
+        GameRun.Do("wait 2.5");
+        long second = Main_script.Instance.mSecondGold;
+        Assert.InRange(GameRun.Data.gameData.gold - gold, 2 * second, 3 * second);
     }
 
     [Fact]
