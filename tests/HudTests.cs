@@ -85,6 +85,14 @@ public class HudTests
         GameRun.Do("click btn_video_buff", "wait 4");
         Assert.True(GameRun.Data.gameData.gold >= before + 1000);
         Assert.Contains("1.00A", GameRun.Show("sp_tost_box"));
+
+        // At class 9 a tap earns 20 billion; the anklet adds half of it.
+        GameRun.Data.ClasseLevel_Save(9);
+        GameRun.Data.Equipment_Save((int)Equipment.ANKLET, true);
+        before = GameRun.Data.gameData.gold;
+        Main_script.Instance.VideoAdView("gold");
+        GameRun.Do("wait 4");
+        Assert.InRange(GameRun.Data.gameData.gold - before, 3000000000000, 3000000001000);
     }
 
     [Fact]
