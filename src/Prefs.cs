@@ -157,7 +157,19 @@ public class Prefs
       if (string.IsNullOrEmpty(loadedValue))
           return string.Empty;
 
-      var decryptedValue = Decrypt(loadedValue);
+      string decryptedValue;
+      try
+      {
+          decryptedValue = Decrypt(loadedValue);
+      }
+      catch (FormatException)
+      {
+          return string.Empty;
+      }
+      catch (CryptographicException)
+      {
+          return string.Empty;
+      }
 
       if (_hashLen > decryptedValue.Length)
           return string.Empty;
@@ -195,15 +207,15 @@ public class Prefs
 
   public static void SetPlusGold(string key, int Gold)
   {
-      int beforeSetPlusGold = GetInt(key, 0);
-      int newPlusGold = beforeSetPlusGold + Gold;
+      long beforeSetPlusGold = GetLong(key, 0);
+      long newPlusGold = beforeSetPlusGold + Gold;
       SetSecurityValue(key, newPlusGold + "");
   }
 
   public static void SetMinusGold(string key, int minusGold)
   {
-      int beforeSetMinusGold = GetInt(key, 0);
-      int newPlusGold = beforeSetMinusGold - minusGold;
+      long beforeSetMinusGold = GetLong(key, 0);
+      long newPlusGold = beforeSetMinusGold - minusGold;
 
       if (newPlusGold < 0)
       {

@@ -26,16 +26,23 @@ public class PrefsTests
     {
         GameRun.Start();
         Prefs.SetLong(Prefs.GOLD, 5000);
+        Prefs.SetInt(Prefs.JEWEL, 30);
+        Prefs.SetString(Prefs.FACE_BOOK_ID, "fb-1");
         string path = Path.Combine(GameRun.SaveFolder, "PlayerPrefs.json");
         Dictionary<string, string> stored = JsonSerializer.Deserialize<Dictionary<string, string>>(File.ReadAllText(path));
         string key = Prefs.MakeHash(Prefs.GOLD + SaltOf());
         char[] value = stored[key].ToCharArray();
         value[2] = value[2] == 'A' ? 'B' : 'A';
         stored[key] = new string(value);
+        string jewelKey = Prefs.MakeHash(Prefs.JEWEL + SaltOf());
+        stored[jewelKey] = stored[jewelKey].Substring(4);
+        stored[Prefs.MakeHash(Prefs.FACE_BOOK_ID + SaltOf())] = "not base64!";
         File.WriteAllText(path, JsonSerializer.Serialize(stored));
 
         GameRun.Restart();
         Assert.Equal(-1, Prefs.GetLong(Prefs.GOLD, -1));
+        Assert.Equal(-1, Prefs.GetInt(Prefs.JEWEL, -1));
+        Assert.Equal(string.Empty, Prefs.GetString(Prefs.FACE_BOOK_ID, string.Empty));
     }
 
     static string SaltOf()
