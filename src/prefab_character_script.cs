@@ -36,6 +36,8 @@ public class prefab_character_script : MonoBehaviour
 
     bool mGold_Max;
 
+    Coroutine mFeverLabel;
+
     void Start()
     {
         // The max-gold feedback animator stays disabled until a tap on capped gold plays it.
@@ -149,7 +151,7 @@ public class prefab_character_script : MonoBehaviour
                 sp_gold_0.SetActive(true);
             }
 
-            StartCoroutine(Fever_LabelGoldAniStart());
+            mFeverLabel = StartCoroutine(Fever_LabelGoldAniStart());
         }
         else
         {
@@ -168,7 +170,7 @@ public class prefab_character_script : MonoBehaviour
 
             ob_fever_gold.SetActive(false);
 
-            StopCoroutine(Fever_LabelGoldAniStart());
+            StopCoroutine(mFeverLabel);
 
             GameObject ob_Label_gold = ob_fever_gold.transform.FindChild("ob_Label_gold").gameObject;
 
@@ -201,11 +203,16 @@ public class prefab_character_script : MonoBehaviour
         GameObject ob_Label_gold = ob_fever_gold.transform.FindChild("ob_Label_gold").gameObject;
 
         // For characters that are not flipped, the label group is mirrored and shifted so that its
-        // text reads correctly on screen.
+        // text reads correctly on screen; for flipped ones it stays as placed.
         if (mRotationY == 0)
         {
             ob_Label_gold.transform.localRotation = Quaternion.Euler(0, -180, 0);
             ob_Label_gold.transform.localPosition = new Vector3(130, 0, 0);
+        }
+        else
+        {
+            ob_Label_gold.transform.localRotation = Quaternion.Euler(0, 0, 0);
+            ob_Label_gold.transform.localPosition = new Vector3(0, 0, 0);
         }
 
         for (int i = 0; i < ob_Label_gold.transform.childCount; i++)

@@ -29,6 +29,7 @@ public class prefab_character_worker_script : MonoBehaviour
 	private bool mFever_gold_x2;
 	private bool mGold_Max;
 	private bool mMaxDefault;
+	private Coroutine mFeverLabel;
 
 	void Start()
 	{
@@ -129,17 +130,14 @@ public class prefab_character_worker_script : MonoBehaviour
 				gold1.SetActive(true);
 			}
 
-            StartCoroutine(Fever_LabelGoldAniStart());
+            mFeverLabel = StartCoroutine(Fever_LabelGoldAniStart());
         }
 		else 
 		{
 			ob_money[0].SetActive(true);
 			ob_money[1].SetActive(true);
 			ob_fever_gold.SetActive(false);			// 골드가 끝나 는 시점
-			// StopCoroutine with a fresh IEnumerator does not match the running instance, so the
-			// label loop is not reliably stopped by this call; the labels are hidden below
-			// instead.
-			StopCoroutine(Fever_LabelGoldAniStart());
+			StopCoroutine(mFeverLabel);
 
 			if (mTreasureBox == true)
 				StartCoroutine(TreaureBoxDelete());
@@ -174,6 +172,7 @@ public class prefab_character_worker_script : MonoBehaviour
 		}
 		else
 		{
+			ob_Label_gold.transform.localRotation	= Quaternion.Euler(0, 0, 0);
 			ob_Label_gold.transform.localPosition	= new Vector3(-30, 0, 0);
 		}
 
