@@ -99,7 +99,7 @@ public class Language : MonoBehaviour
 		}, {
 			 "金庫の強化","業務能力","業務速度","人性強化","福祉強化","お世辞強化","派遣","正社員"
 		}, {
-			 "強化金庫","工作能力","工作速度增加50%","強化品德","強化福利","強化拍馬屁","約聘員工","正職員工"
+			 "強化金庫","工作能力","工作速度","強化品德","強化福利","強化拍馬屁","約聘員工","正職員工"
 		}, {
 		    "金库强化","作业能力","作业速度","人性强化","福利强化","阿谀强化","契约工","正职"
 		}
@@ -210,7 +210,7 @@ public class Language : MonoBehaviour
 		"[7D502BFF]크리티컬 확률이\n영구적으로 [CB692EFF]#% 증가한다.[-][-]" ,"[7D502BFF]피버타임 확률이\n영구적으로 [CB692EFF]#% 증가한다.[-][-]" ,"[7D502BFF]보물상자 발견 확률이\n영구적으로 [CB692EFF]#% 증가한다.[-][-]",
 		"[594DF0FF]공부 포인트 # 필요[-][-]"
 	}, {
-			"[7D502BFF]Strengthen cost decreases \n[CB692EFF]#%.[-][-]" ,"[7D502BFF]Property purchase cost decreases \n[CB692EFF]#%.[-][-]" ,"[7D502BFF]Buff sustaining time decreases \n[CB692EFF]#%.[-][-]",
+			"[7D502BFF]Strengthen cost decreases \n[CB692EFF]#%.[-][-]" ,"[7D502BFF]Property purchase cost decreases \n[CB692EFF]#%.[-][-]" ,"[7D502BFF]Buff sustaining time increases \n[CB692EFF]#%.[-][-]",
 			"[7D502BFF]Critical possibility increases \n[CB692EFF]#% permanently.[-][-]" ,"[7D502BFF]Fever time possibility increases \n[CB692EFF]#% permanently.[-][-]" ,"[7D502BFF]Treasure box finding possibility increases \n[CB692EFF]#% permanently.[-][-]", 
 			"[594DF0FF]Need # study point[-][-]"
 	}, {
@@ -337,7 +337,7 @@ public class Language : MonoBehaviour
 		 "[272525FF]황금 장갑을 구매 시[2C93E3FF]\n업무 속도가 영구적으로\n1초[-] 빨라집니다.\n구매하시겠습니까?[-]", "[272525FF]황금 신발을 구매 시[2C93E3FF]\n피버타임으로 획득하는\n돈이 100%[-] 증가합니다.\n구매하시겠습니까?[-]",
 		 "* 착용해제 시에도 효과가 적용됩니다."},
 		{"[272525FF]When purchasing golden hat, [2C93E3FF]\n amount of money obtained increases 50%[-].\n Do you want to purchase it?[-]", "[272525FF]When purchasing golden jacket, [2C93E3FF]\n it produces 2 units of money[-] at once.\n Do you want to purchase it?[-]",
-		 "[272525FF]When purchasing golden belt, [2C93E3FF]\n it produces 2 treasure boxes[-] at once.\n Do you want to purchase it?[-]", "[272525FF]When purchasing golden belt, [2C93E3FF]\n it makes you obtain 2 gems[-] at once.\n Do you want to purchase it?[-]",
+		 "[272525FF]When purchasing golden pants, [2C93E3FF]\n it produces 2 treasure boxes[-] at once.\n Do you want to purchase it?[-]", "[272525FF]When purchasing golden belt, [2C93E3FF]\n it makes you obtain 2 gems[-] at once.\n Do you want to purchase it?[-]",
 		 "[272525FF]When purchasing golden gloves, [2C93E3FF]\n the work speed gets \n 1second[-] faster permanently.\n Do you want to purchase it?[-]", "[272525FF]When purchasing golden shoes, [2C93E3FF]\n amount of \n money obtained increases 100%[-].\n Do you want to purchase it?[-]",
 		 "* Effects still apply when not wearing them."},
 		{"[272525FF]黄金帽子を購入すると[2C93E3FF]\n獲得するお金の量が50%[-]増加します。\n購入しますか？[-]", "[272525FF]黄金ジャケットを購入すると[2C93E3FF]\n1回に2コのお金を[-]つくります。\n購入しますか？[-]",
@@ -373,8 +373,8 @@ public class Language : MonoBehaviour
 	/// languages spell the number out.
 	/// </summary>
 	public static string[,] SHOP_PREMIUM_NAME = new string[,]{
-		{ "여비서 미스L + 550보석", "공부 포인트 500p + 1,000보석", "황금 장비 패키지", "정규직 #종 세트" }, {
-			"Woman Secretary Ms. L + 550 Gems","500 Study Points +1,000 Gems","Gold Equipment Package"  ,"Set Of 6 Kinds Of Regulars" }, {
+		{ "여비서 미스L + 550보석", "공부 포인트 500p + 2,000보석", "황금 장비 패키지", "정규직 #종 세트" }, {
+			"Woman Secretary Ms. L + 550 Gems","500 Study Points +2,000 Gems","Gold Equipment Package"  ,"Set Of 6 Kinds Of Regulars" }, {
 			"女性秘書ミスL＋550宝石","勉強ポイント500p＋1,000宝石","黄金装備セット","正社員 6種セット" }, {
 			"女秘書Ms.L+550寶石","學習Point 500p+1,000寶石","黃金裝備組合包","正職員工6種Set" }, {
 			"女秘书L小姐 + 550宝石","学习点数 500p + 1,000宝石","黄金配件泡组","正职6件套" }
@@ -453,7 +453,7 @@ public class Language : MonoBehaviour
 		{ "절세 미모를 자랑하는\n여비서L과 함께라면\n직원들 조련은 문제없다!", "F1레이서 출신\n운전사K와 함께라면\n언제나 1등은 기본!", "아무리 어려운\n일도 묵묵히 맡아서\n처리하는 비서실장J",
 		  "어떤 실수를 해도 안심!\n승소율 100% 변호사P", "어두운 세계의\n일까지 무엇이든 해결한다!\n해결사X" }, {
 			  "With the beautiful\n woman secretary L,\n employees' training isn't a problem!" ,"With Driver K\n who once was a F1 racer,\n 1st place is always the basic!" ,
-			  "A chief secretary J \n who quietly takes care of \n anything" ,"Don't worry with any mistakes!\n Lawyer K with 100% of winning rate" ,"Solve anything \n even problems in dark world!\n Problem solver X" }, {
+			  "A chief secretary J \n who quietly takes care of \n anything" ,"Don't worry with any mistakes!\n Lawyer P with 100% of winning rate" ,"Solve anything \n even problems in dark world!\n Problem solver X" }, {
 			  "ビューティフル\n女性秘書Lと一緒なら\n職員の教育は問題なし" ,"F1ドライバー出身\n運転手Kと一緒なら\nいつも1位だよ！" ,"いくら大変な\n仕事でも頑張ってやり遂げる\n秘書室長J" ,
 			  "どんなミスをしても安心！\n勝訴率100%の弁護士P" ,"闇の仕事まで\nなんでも解決する！\n万能解決X" }, {
 			  "若是和以絕世美女為傲的女秘書一起的話L\n培訓員工一定沒問題的!" ,"若是和F1賽車手出身的\n司機K一起的話\n拿第一名絕對沒問題的!" ,"再怎麼困難的事情\n總是默默地\n承擔處理的秘書長J" ,
@@ -493,7 +493,7 @@ public class Language : MonoBehaviour
 	public static string[,] SHOP_HELPER_PACKAGE_EX = new string[,]{
 		{ "조력자 여비서 미스L과\n550보석을 한번에!",  "조력자 운전사 미스터K와\n1,100보석을 한번에!", "조력자 비서실장 미스터J와\n3,450보석을 한번에!",
 		  "조력자 변호사 미스터P와\n5,900보석을 한번에!",  "조력자 해결사 미스터X와\n12,500보석을 한번에!"}, {
-			  "Assistant woman secretary Ms. L and\n550 gems at once!" ,"Assistant driver Mr.J and\n1,100 gems at once!" ,"Assistant chief secretary Mr.P and\n3,450 gems at once!" ,
+			  "Assistant woman secretary Ms. L and\n550 gems at once!" ,"Assistant driver Mr.K and\n1,100 gems at once!" ,"Assistant chief secretary Mr.J and\n3,450 gems at once!" ,
 			  "Assistant lawyer Mr.P and\n5,900 gems at once!" ,"Assistant problem solver Mr.X and\n 12,500 gems at once!" }, {
 			  "助力者である\n秘書ミスLと\n550宝石をいっきに！" ,"助力者である\n運転手ミスターKと\n1,100宝石をいっきに！" ,"助力者である\n秘書室長ミスターJと\n3,450宝石をいっきに！" ,
 			  "助力者である\n弁護士ミスターPと\n5,900宝石をいっきに！" ,"助力者である\n万能解決ミスターXと\n12,500宝石をいっきに！" }, {
@@ -697,7 +697,7 @@ public class Language : MonoBehaviour
 		{"[272525FF]Strengthening safe\n will save a maximum of [2C93E3FF]#[-]\n Do you want to process the strengthening?[-]", "[272525FF]Strengthening the work ability\n will earn [2C93E3FF]#[-] at once.\n Do you want to process the strengthening?[-]",
 		 "[272525FF]Strengthening the work speed\n will increase money producing speed in [2C93E3FF]5%[-].\n Do you want to process the strengthening?[-]", "[272525FF]Strengthening the personality\n will increase treasure box obtain possibility in [2C93E3FF]10%[-].\n Do you want to process the strengthening?[-]",
 		 "[272525FF]Strengthening the welfare\n will increase critical possibility in [2C93E3FF]1%[-].\n Do you want to process the strengthening?[-]", "[272525FF]Strengthening flattering\n will fever time possibility in [2C93E3FF]1%[-].\n Do you want to process the strengthening?[-]",
-		 "[272525FF]Do you want to \n hire [2C93E3FF]one[-] irregular worker?[-]", "[272525FF]Do you want to \n hire [2C93E3FF]one[-] iregular worker?[-][BF1D1DFF](He obtains twice more money than an irregular worker.)[-][-]"},
+		 "[272525FF]Do you want to \n hire [2C93E3FF]one[-] irregular worker?[-]", "[272525FF]Do you want to \n hire [2C93E3FF]one[-] regular worker?[-][BF1D1DFF](He obtains twice more money than an irregular worker.)[-][-]"},
 		{"[272525FF]金庫を強化すると\n最大[2C93E3FF]#[-]円を\nセーブします。強化しますか？[-]", "[272525FF]業務能力を強化すると\n1回に[2C93E3FF]#[-]円を獲得します。\n強化しますか？[-]",
 		 "[272525FF]業務速度を強化すると\nお金の生産速度が[2C93E3FF]5%[-]増加します。\n強化しますか？[-]", "[272525FF]人性を強化すると\nお宝箱獲得確率が[2C93E3FF]10%[-]増加します。\n強化しますか？[-]",
 		 "[272525FF]福祉を強化すると\nクリティカル確率が\n[2C93E3FF]1%[-]に増加します。\n強化しますか？[-]", "[272525FF]お世辞を強化すると\nフィーバータイム確率が\n[2C93E3FF]1%[-]に増加します。\n強化しますか？[-]",
