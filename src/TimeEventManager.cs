@@ -30,6 +30,7 @@ public class TimeEventManager : Singleton<TimeEventManager>
         }
         else
         {
+            getIdRetry = 0;
             yield return StartCoroutine(getBecomeID_Process());
         }
     }
@@ -61,7 +62,7 @@ public class TimeEventManager : Singleton<TimeEventManager>
             if (getIdRetry < retryTime)
             {
                 getIdRetry++;
-                StartCoroutine(getBecomeID_Process());
+                yield return StartCoroutine(getBecomeID_Process());
             }
             else
             {
@@ -154,7 +155,7 @@ public class TimeEventManager : Singleton<TimeEventManager>
 
     void ConfirmEvent(string url)
     {
-        Instance.confirmTryDict.Add(url, 0);
+        Instance.confirmTryDict[url] = 0;
 
         StartCoroutine(Instance.ConfirmEvent_Process(url));
     }
@@ -168,6 +169,7 @@ public class TimeEventManager : Singleton<TimeEventManager>
         if (success)
         {
             Debug.Log("ConfirmEvent_Process : (success)");
+            Instance.confirmTryDict.Remove(url);
 
             string saveString = www.text;
             var jObj = new JSONObject(saveString);

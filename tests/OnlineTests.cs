@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Net;
+using System.Net.Http;
 using System.Net.Sockets;
 using System.Threading.Tasks;
 using Parse;
@@ -23,6 +24,28 @@ public class OnlineTests
         Environment.SetEnvironmentVariable("WWW_HOSTS", "event.eventserver.example=127.0.0.1:" + port);
     }
 
+    /// <summary>Answers the first two requests with 503 and hands the others on to the event server.</summary>
+    static HttpListener FailingTwiceBefore(int eventServerPort)
+    {
+        int port = FreePort();
+        HttpListener listener = new HttpListener();
+        listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
+        listener.Start();
+        PointEventHostAt(port);
+        HttpClient client = new HttpClient();
+        Task.Run(async () =>
+        {
+            for (int n = 0; ; n++)
+            {
+                HttpListenerContext context = await listener.GetContextAsync();
+                if (n < 2) context.Response.StatusCode = 503;
+                else context.Response.OutputStream.Write(await client.GetByteArrayAsync("http://127.0.0.1:" + eventServerPort + context.Request.RawUrl));
+                context.Response.Close();
+            }
+        });
+        return listener;
+    }
+
     [Fact]
     public void QueuedEventsArePaidToastedAndConfirmedOnce()
     {
@@ -42,6 +65,22 @@ public class OnlineTests
             GameRun.Do("wait 3");
             Assert.Equal(30, GameRun.Data.gameData.jewel);
             Assert.Equal(0, Engine.ExceptionCount);
+
+            // Two checks that overlap confirm the same events without failing.
+            GameRun.Start();
+            GameRun.Do("wait 0.3");
+            TimeEventManager.Instance.CheckEvent();
+            TimeEventManager.Instance.CheckEvent();
+            GameRun.Do("wait 3");
+            Assert.True(GameRun.Data.gameData.jewel >= 30);
+            Assert.Equal(0, Engine.ExceptionCount);
+
+            // Failed id requests are retried before the first check.
+            HttpListener failing = FailingTwiceBefore(port);
+            GameRun.Start();
+            GameRun.Do("wait 3");
+            failing.Stop();
+            Assert.Equal(30, GameRun.Data.gameData.jewel);
         }
         finally
         {
