@@ -40,12 +40,12 @@ public class BecomeParseServer : MonoBehaviour {
 	/// </summary>
 	void Awake() {
 		// A second copy of this component destroys its whole GameObject, so only the first one
-		// found in the scene stays as the instance.
+		// to wake stays as the instance.
 		if (s_instance != null && Instance != this) {
 			Destroy (this.gameObject);
 			return;
 		}
-		s_instance = FindObjectOfType (typeof(BecomeParseServer)) as BecomeParseServer;
+		s_instance = this;
 		if(s_instance==null) {
 			Debug.LogError ("an instance of " + typeof(BecomeParseServer) + "is need in the scene, but ther is none.");
 		}
@@ -123,6 +123,10 @@ public class BecomeParseServer : MonoBehaviour {
 				if( showDebugLogging ) {
 					Debug.Log ("LoadData IsFaulted : " + t.IsFaulted + " / LoadData Exception : " + t.Exception);
 				}
+				if (t.IsFaulted) {
+					Debug.LogError("BecomeParse: LoadData Error Exception : " + t.Exception.InnerException);
+					return;
+				}
 				if( ExistParseObject( lClassName ) ) {
 					mParseObjDic[lClassName] = t.Result;
 				} else {
@@ -148,9 +152,8 @@ public class BecomeParseServer : MonoBehaviour {
 
 
 	/// <summary>
-	/// Takes the first row where findKey equals findValue. A match goes to dataLoadSuccess and no
-	/// match goes to dataLoadNotFound. The catch only sees exceptions thrown while the query is
-	/// being started.
+	/// Takes the first row where findKey equals findValue. A match goes to dataLoadSuccess, no
+	/// match to dataLoadNotFound, and a query that fails or cannot be started to dataLoadFail.
 	/// </summary>
 	public void LoadData<T>(T objects, string findKey, string findValue) 
 	{
@@ -164,7 +167,11 @@ public class BecomeParseServer : MonoBehaviour {
 			ParseQuery<ParseObject> query = ParseObject.GetQuery(lClassName).WhereEqualTo(findKey, findValue);;
 			query.FirstOrDefaultAsync().ContinueWith(t =>
 			                                         {		
-				if (null != t.Result) {
+				if (t.IsFaulted) {
+					// Fail Callback
+					dataLoadFail(typeof (T).Name, null );
+					Debug.LogError("BecomeParse: LoadData FindKey Error Exception : " + t.Exception.InnerException);
+				} else if (null != t.Result) {
 					if( showDebugLogging ) {
 						Debug.Log ("LoadData IsFaulted : " + t.IsFaulted + " / LoadData Exception : " + t.Exception);
 					}
@@ -216,7 +223,7 @@ public class BecomeParseServer : MonoBehaviour {
             ParseQuery<ParseObject> query = ParseObject.GetQuery(tableName).WhereEqualTo(findKey, findValue);
             query.FirstOrDefaultAsync().ContinueWith(t =>
             {
-                if (null != t.Result)
+                if (!t.IsFaulted && null != t.Result)
                 {
                     Debug.Log("ExistData IsFaulted : " + t.IsFaulted + " / LoadData Exception : " + t.Exception);
                     dataExist(true);
@@ -238,8 +245,8 @@ public class BecomeParseServer : MonoBehaviour {
     
 
 	/// <summary>
-	/// Sets the UserID field of the first match to the text "NULL". The save is started but not
-	/// awaited, so changeDelegate(true) runs before the save finishes.
+	/// Sets the UserID field of the first match to the text "NULL". changeDelegate reports whether
+	/// that save succeeded, once it has finished.
 	/// </summary>
 	public void ChangeData<T>(T objects, string findKey, string findValue) 
 	{
@@ -253,12 +260,11 @@ public class BecomeParseServer : MonoBehaviour {
 			ParseQuery<ParseObject> query = ParseObject.GetQuery (lClassName).WhereEqualTo(findKey, findValue);;
 			query.FirstOrDefaultAsync().ContinueWith(t =>
 			                                         {
-				ParseObject lParseObj = t.Result;
+				ParseObject lParseObj = t.IsFaulted ? null : t.Result;
 				if( null != lParseObj ) {
 					lParseObj["UserID"] = "NULL";
-					lParseObj.SaveAsync();
+					lParseObj.SaveAsync().ContinueWith(s => changeDelegate (lClassName, !s.IsFaulted));
 					Debug.Log ("ChangeData IsFaulted : " + t.IsFaulted + " / LoadData Exception : " + t.Exception);
-					changeDelegate (lClassName, true);
 				} else {
 					Debug.LogError ("BecomeParse: ChangeData FindKey : Result Null");
 					changeDelegate (lClassName, false);
@@ -301,12 +307,12 @@ public class BecomeParseServer : MonoBehaviour {
 					Debug.Log ("ObjectId : " + lParseObj.ObjectId + " / SaveData IsFaulted : " + t.IsFaulted + " / SaveData Exception : " + t.Exception);
 				}
 				if (t.IsFaulted) {
-					// Only the first inner exception is logged, and it is read as a
-					// ParseException.
+					// Only the first inner exception is logged, with its Parse error code when it
+					// has one.
 					using (IEnumerator<System.Exception> enumerator = t.Exception.InnerExceptions.GetEnumerator()) {
 						if (enumerator.MoveNext()) {
-							ParseException parseException = (ParseException)enumerator.Current;
-							Debug.LogError("BecomeParse: Error Code : [" + parseException.Code + "] Error Message : " + parseException.Message);
+							ParseException parseException = enumerator.Current as ParseException;
+							Debug.LogError("BecomeParse: Error Code : [" + (parseException != null ? parseException.Code.ToString() : "-") + "] Error Message : " + enumerator.Current.Message);
 						}
 					}
 				} else {
@@ -360,8 +366,8 @@ public class BecomeParseServer : MonoBehaviour {
 				if (t.IsFaulted) {
 					using (IEnumerator<System.Exception> enumerator = t.Exception.InnerExceptions.GetEnumerator()) {
 						if (enumerator.MoveNext()) {
-							ParseException parseException = (ParseException)enumerator.Current;
-							Debug.LogError("BecomeParse: Error Code : [" + parseException.Code + "] Error Message : " + parseException.Message);
+							ParseException parseException = enumerator.Current as ParseException;
+							Debug.LogError("BecomeParse: Error Code : [" + (parseException != null ? parseException.Code.ToString() : "-") + "] Error Message : " + enumerator.Current.Message);
 						}
 					}
 				} else {
@@ -444,7 +450,7 @@ public class BecomeParseServer : MonoBehaviour {
 	/// </summary>
 	public delegate void parseDelegate(string type, ParseObject dic);
 	/// <summary>
-	/// isChange is false when nothing matched or the query could not be started.
+	/// isChange is false when nothing matched, the query failed or the save failed.
 	/// </summary>
 	public delegate void parseChangeDelegate(string type, bool isChange);
 	public delegate void parseExistDelegate(bool isExist);

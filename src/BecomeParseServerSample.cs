@@ -65,10 +65,10 @@ public class BecomeParseServerSample : MonoBehaviour {
             Email       = "sample.player@mail.example"
         };
 
-        // The task is not awaited, so the log below prints once the request is started, not when
-        // sign-up ends.
-        var signUpTask = user.SignUpAsync();
-        Debug.Log("가입 완료");
+        // The success or failure of the sign-up shows only in this continuation's log.
+        var signUpTask = user.SignUpAsync().ContinueWith(t => {
+            Debug.Log(t.IsFaulted ? "가입 실패 : " + t.Exception.InnerException.Message : "가입 완료");
+        });
     }
 
 

@@ -112,9 +112,18 @@ public class OnlineTests
     {
         string server = Path.Combine(Path.GetTempPath(), "game-tests", Guid.NewGuid().ToString("N"));
         Directory.CreateDirectory(server);
-        Environment.SetEnvironmentVariable("PARSE_DATA_PATH", server);
+        Environment.SetEnvironmentVariable("PARSE_DATA_PATH", Path.Combine(server, "unreachable"));
         try
         {
+            // With the server out of reach, the login's load reports a failure.
+            GameRun.Start();
+            GameRun.Do("wait 2");
+            string failed = null;
+            BecomeParseServer.dataLoadFail += (type, obj) => failed = type;
+            GameRun.Do("click btn_set", "wait 1", "click btn_facebook_login", "wait 2");
+            Assert.Equal("GameData", failed);
+
+            Environment.SetEnvironmentVariable("PARSE_DATA_PATH", server);
             GameRun.Start();
             GameRun.Do("wait 2");
             GameRun.Data.Tutorial_Save(false);
