@@ -375,9 +375,9 @@ public class Language : MonoBehaviour
 	public static string[,] SHOP_PREMIUM_NAME = new string[,]{
 		{ "여비서 미스L + 550보석", "공부 포인트 500p + 2,000보석", "황금 장비 패키지", "정규직 #종 세트" }, {
 			"Woman Secretary Ms. L + 550 Gems","500 Study Points +2,000 Gems","Gold Equipment Package"  ,"Set Of 6 Kinds Of Regulars" }, {
-			"女性秘書ミスL＋550宝石","勉強ポイント500p＋1,000宝石","黄金装備セット","正社員 6種セット" }, {
-			"女秘書Ms.L+550寶石","學習Point 500p+1,000寶石","黃金裝備組合包","正職員工6種Set" }, {
-			"女秘书L小姐 + 550宝石","学习点数 500p + 1,000宝石","黄金配件泡组","正职6件套" }
+			"女性秘書ミスL＋550宝石","勉強ポイント500p＋2,000宝石","黄金装備セット","正社員 6種セット" }, {
+			"女秘書Ms.L+550寶石","學習Point 500p+2,000寶石","黃金裝備組合包","正職員工6種Set" }, {
+			"女秘书L小姐 + 550宝石","学习点数 500p + 2,000宝石","黄金配件泡组","正职6件套" }
 	};
 
 	/// <summary>
