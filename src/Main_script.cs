@@ -449,18 +449,18 @@ public class Main_script : BCScene {
                 // A deadline more than 11000 s ahead counts as out of range. It is replaced with a
                 // new window counted from now: 3600 s for a purchased buff, 600 s for a video buff
                 // or cooldown.
-                Prefs.SetInt(buffBuuTimeKey, NowTime() + 3600 + Buff_TimeUp(3600));
                 mBuffTime_buy[ii] = NowTime() + 3600 + Buff_TimeUp(3600);
+                Prefs.SetInt(buffBuuTimeKey, mBuffTime_buy[ii]);
             }
             if (mBuffTime_video[ii] > NowTime() + 11000)
             {
-                Prefs.SetInt(buffVideoTimeKey, NowTime() + 600 + Buff_TimeUp(600));
                 mBuffTime_video[ii] = NowTime() + 600 + Buff_TimeUp(600);
+                Prefs.SetInt(buffVideoTimeKey, mBuffTime_video[ii]);
             }
             if(mVideoBuffCoolTime[ii] > NowTime() + 11000)
             {
-                Prefs.SetInt(buffVideoCoolKey, NowTime() + 600 + Buff_TimeUp(600));
                 mVideoBuffCoolTime[ii] = NowTime() + 600 + Buff_TimeUp(600);
+                Prefs.SetInt(buffVideoCoolKey, mVideoBuffCoolTime[ii]);
             }
             //이상치 처리, 값이 음수가 나올시의 값을 0으로 처리 .
 
