@@ -70,7 +70,7 @@ public class GameDataLoad : SA.Pattern.Singleton<GameDataLoad>
 			gameData.accrue_number[Prefs.ACCRUE_NUMBER + name] = Prefs.GetInt(Prefs.ACCRUE_NUMBER + name, 0);
 		}
 
-		GoldMaxReplash(gameData.reinforce_list[Prefs.REINFORCE_LEVEL + 0]);
+		GoldMaxReplash(gameData.reinforce_list[Prefs.REINFORCE_LEVEL + (int)INGAME_COST.SAFE]);
 
 		// The event server's user id is fetched once and kept where InGame_script reads it.
 		StartCoroutine(BecomeUserID());
@@ -237,7 +237,7 @@ public class GameDataLoad : SA.Pattern.Singleton<GameDataLoad>
 		foreach (KeyValuePair<string, int> pair in gameData.accrue_comp) Prefs.SetInt(pair.Key, pair.Value);
 		foreach (KeyValuePair<string, int> pair in gameData.accrue_number) Prefs.SetInt(pair.Key, pair.Value);
 
-		GoldMaxReplash(gameData.reinforce_list[Prefs.REINFORCE_LEVEL + 0]);
+		GoldMaxReplash(gameData.reinforce_list[Prefs.REINFORCE_LEVEL + (int)INGAME_COST.SAFE]);
 		Main_script.Instance.TextReset();
 		Main_script.Instance.NextUserLevelUpGold();
 		Main_script.Instance.StudyPointReplash();

@@ -207,7 +207,7 @@ public class InGame_script : BCScene
         GameDataLoad.Instance.Gold_Save(0);
 
         // Slots 0..6 go back to level 0. Slot 7 is left as it is.
-        for (int i = 0; i < 7; i++)
+        for (int i = 0; i < (int)INGAME_COST.REGULAR; i++)
         {
             string Reinforce = Prefs.REINFORCE_LEVEL + i;
             GameDataLoad.Instance.Reinfoce_Level_Save(Reinforce, 0);
@@ -232,7 +232,7 @@ public class InGame_script : BCScene
 		ob_Bg.transform.localPosition = new Vector3(0, 250, 0);
 		ob_Bg_2.transform.localPosition = new Vector3(0, -533, 0);
 		
-        string Reinforce = Prefs.REINFORCE_LEVEL + "6";
+        string Reinforce = Prefs.REINFORCE_LEVEL + (int)INGAME_COST.WORK2LIQU;
         // The intern count is slot 6's level plus one, capped at 10 to match the ten rows in
         // character_position type 0.
         int totalNumber = GameDataLoad.Instance.gameData.reinforce_list[Reinforce] + 1;
@@ -265,7 +265,7 @@ public class InGame_script : BCScene
 
 
 
-        string reinforce = Prefs.REINFORCE_LEVEL + "7";
+        string reinforce = Prefs.REINFORCE_LEVEL + (int)INGAME_COST.REGULAR;
         int workerCount = GameDataLoad.Instance.gameData.reinforce_list[reinforce];
 
 
@@ -324,7 +324,7 @@ public class InGame_script : BCScene
 
         // Only five helper slots exist. Helpers are placed by how many are bought, not by which
         // slot was bought, so buying slot 3 alone uses seat 0 and skeleton 0.
-        for (int i = 0 ; i < 5 ; i++)
+        for (int i = 0 ; i < (int)HELPER.HELPER_MAX ; i++)
         {
             string b = Prefs.HELPER_BUY + i;
             bool isBuy = GameDataLoad.Instance.gameData.helper_buy[b];
@@ -385,7 +385,7 @@ public class InGame_script : BCScene
 	public void OneGoldText()
 	{
 		//부스터 시간 합. 부스터가 있을 경우 1.5배를 시킨다.
-		int efficiencyBuff = Main_script.Instance.Buff_TimeSum(1);
+		int efficiencyBuff = Main_script.Instance.Buff_TimeSum((int)BUFF_ITEM_TYPE.JEWEL);
 
 		long goldOne = Main_script.Instance.oneGold_Plus();
 		long _goldOne = Main_script.Instance.oneGold(); 
@@ -436,7 +436,7 @@ public class InGame_script : BCScene
             int level = GameDataLoad.Instance.gameData.reinforce_list[Reinforce];
 
             //보석으로 구매할 시 리스트 설정
-			if(i == 7)
+			if(i == (int)INGAME_COST.REGULAR)
 			{
 				 long jewel_price = 0;
 
@@ -456,7 +456,7 @@ public class InGame_script : BCScene
 				continue;
 			}
 			//보석으로 구매 시 강화 가격은 -1으로 대입
-			else if(i == 0 || i == 6)
+			else if(i == (int)INGAME_COST.SAFE || i == (int)INGAME_COST.WORK2LIQU)
 			{
 				// Slots 0 and 6 stop at level 9. For slot 6 that means ten interns, which fills
 				// the ten-entry position table.
@@ -478,7 +478,7 @@ public class InGame_script : BCScene
 				//5 , 10 , 15 레벨의 경우 보석으로 구매한다.
 				if(level == 5 || level == 10 || level == 15)
 				{
-					if(i == 1)
+					if(i == (int)INGAME_COST.ONEGOLD)
 					{
 						// Levels 5, 10 and 15 map to columns 0, 1 and 2 through level/5-1. At
 						// those levels slot 1 is paid in jewels, and the price depends on the
@@ -493,7 +493,7 @@ public class InGame_script : BCScene
 				
 
 				//강화 상승 레벨
-				if(i == 0)
+				if(i == (int)INGAME_COST.SAFE)
 					levelUp_gold = mInGameLevelUp_gold_list[(level + 1)*2-1];
 				else
 					levelUp_gold = mInGameLevelUp_gold_list[(level+1)];
@@ -514,11 +514,11 @@ public class InGame_script : BCScene
 
                 // The first purchase in slot 6 is discounted. It costs 100 in class 0 and half the
                 // class price in later classes, for example 800 becomes 400.
-                if (mClassNumber == 0 && level == 0 && i == 6)
+                if (mClassNumber == 0 && level == 0 && i == (int)INGAME_COST.WORK2LIQU)
                 {
                     levelUpGold = 100;
                 }
-                else if ( mClassNumber > 0 && level == 0 && i == 6)
+                else if ( mClassNumber > 0 && level == 0 && i == (int)INGAME_COST.WORK2LIQU)
                 {
                     levelUpGold = a[mClassNumber]/2;
                 }
@@ -531,7 +531,7 @@ public class InGame_script : BCScene
 				mClasse_LevelUpGold[i] = levelUpGold;
 				
 				//연수의 능력에 따른 업그레이드 가격 할인.
-				string STUDY_ABILITY_LEVEL = Prefs.STUDY_ABILITY_LEVEL + "0";
+				string STUDY_ABILITY_LEVEL = Prefs.STUDY_ABILITY_LEVEL + (int)STUDY_ABILITY.DECREASE_REINFORCE_PRICE;
 				mStudyLevel = GameDataLoad.Instance.gameData.study_ability_level[STUDY_ABILITY_LEVEL];
 				
 				// Each study ability 0 level takes 2% off the price. With a price of 1000 and
@@ -565,7 +565,7 @@ public class InGame_script : BCScene
 		
 				
 				
-			if(i == 7)
+			if(i == (int)INGAME_COST.REGULAR)
 			{				
 				if(Strings.REGULAR_LEVEL_UP_JEWEL.Length <= level)
 				{
@@ -587,7 +587,7 @@ public class InGame_script : BCScene
 				continue;
 			}
 			//보석으로 구매 시 강화 가격은 -1으로 대입
-			else if(i == 0 || i == 6)
+			else if(i == (int)INGAME_COST.SAFE || i == (int)INGAME_COST.WORK2LIQU)
 			{
 				if(level == 9)
 				{
@@ -597,7 +597,7 @@ public class InGame_script : BCScene
 			}
 			
 			//5 , 10 , 15 레벨의 경우 보석으로 구매한다.
-			if(i == 1)
+			if(i == (int)INGAME_COST.ONEGOLD)
 			{
 				if(level == 5 || level == 10 || level == 15)
 				{
@@ -683,7 +683,7 @@ public class InGame_script : BCScene
 
 		if(buy)
 		{			
-			Main_script.Instance.SoundPlay(1 ,"se_9");
+			Main_script.Instance.SoundPlay((int)Sound_index.POP_1 ,"se_9");
 			
 			string Reinforce = Prefs.REINFORCE_LEVEL + _reinforceNumber;
 			// level holds the value before the purchase, so level 4 in the checks below means slot
@@ -692,7 +692,7 @@ public class InGame_script : BCScene
 			GameDataLoad.Instance.Reinfoce_Level_Save(Reinforce, level+1);
 
 			//코인 맥스
-			if(_reinforceNumber == 0)
+			if(_reinforceNumber == (int)INGAME_COST.SAFE)
 			{
 				// The gold cap is recomputed from slot 0's new level.
 				GameDataLoad.Instance.GoldMaxReplash(level + 1);
@@ -701,9 +701,9 @@ public class InGame_script : BCScene
 			GameDataLoad.Instance.DataSeverSave(false);
 
 			//레벨업 언어 맵핑
-			if(_reinforceNumber == 7)
+			if(_reinforceNumber == (int)INGAME_COST.REGULAR)
 			{
-				string level_name = Language.INGAME_BOTTOM_LIST_NAME[0,_reinforceNumber];
+				string level_name = Language.INGAME_BOTTOM_LIST_NAME[(int)LANGUAGE.KOREAN,_reinforceNumber];
 				string level_log = level_name + "_Lv." + (level + 2);
 				Main_script.Instance.adbrixStats("level" , level_log);
 				Main_script.Instance.AdjustEvent("정규직" , level);
@@ -713,11 +713,11 @@ public class InGame_script : BCScene
 			
 			// Slots 6 and 7 change head counts, so only the newly added characters are spawned,
 			// with a particle.
-			if(_reinforceNumber == 6 || _reinforceNumber == 7)
+			if(_reinforceNumber == (int)INGAME_COST.WORK2LIQU || _reinforceNumber == (int)INGAME_COST.REGULAR)
 			{
 				characterSetting(true);
 			}
-			else if(_reinforceNumber == 2)
+			else if(_reinforceNumber == (int)INGAME_COST.WORK_SPEED)
 			{
 				//워크스피드 레벨업. 캐릭터 전부 애니메이션 바뀌게.
 				for(int i = 0 ; i < ob_non_worker.transform.childCount ; i++)
@@ -733,12 +733,12 @@ public class InGame_script : BCScene
 				}
 			}
 			//리뷰 popup
-			else if(_reinforceNumber == 0 && level == 4)
+			else if(_reinforceNumber == (int)INGAME_COST.SAFE && level == 4)
 			{
 				Main_script.Instance.ReviewPopup();
 			}
 			//미드롤 애드뷰
-			else if(_reinforceNumber == 0 && level == 8)
+			else if(_reinforceNumber == (int)INGAME_COST.SAFE && level == 8)
 			{
 				Main_script.Instance.MiddleAdview();
 			}
@@ -807,7 +807,7 @@ public class InGame_script : BCScene
 
 		// Only slots 0..6 are reset. Slot 7, the jewel-bought workers, carries over a promotion,
 		// which is why workers are tweened back into place instead of destroyed.
-		for(int i = 0 ; i < 7 ; i++)
+		for(int i = 0 ; i < (int)INGAME_COST.REGULAR ; i++)
         {
             string Reinforce = Prefs.REINFORCE_LEVEL + i;
             GameDataLoad.Instance.Reinfoce_Level_Save(Reinforce, 0);
@@ -830,7 +830,7 @@ public class InGame_script : BCScene
 		mNonWorkerIndex = 0;
 
 		//승급 아담로그
-		string class_name = Language.CLASS_NAME[0 , mClassNumber + 1];
+		string class_name = Language.CLASS_NAME[(int)LANGUAGE.KOREAN , mClassNumber + 1];
 		string level_name = class_name + "_승급";
 		Main_script.Instance.adbrixStats("level",level_name);
 
@@ -842,7 +842,7 @@ public class InGame_script : BCScene
 	IEnumerator ClassLevelUpAnimation()
 	{		
 		
-		Main_script.Instance.SoundPlay(1 ,"se_12");
+		Main_script.Instance.SoundPlay((int)Sound_index.POP_1 ,"se_12");
 		
 		// The second background is filled with the next class's image so it can slide in.
 		ob_Bg_2.GetComponent<UI2DSprite>().sprite2D = sp_Bg[mClassNumber+1];
@@ -949,10 +949,10 @@ public class InGame_script : BCScene
 			// during the tutorial. This keeps two feverTimeStart runs from overlapping.
 			if (!mFeverTime && !mPromotionAni && !GameDataLoad.Instance.gameData.tutorial)
 			{
-				string REINFORCE_LEVEL = Prefs.REINFORCE_LEVEL + "5";
+				string REINFORCE_LEVEL = Prefs.REINFORCE_LEVEL + (int)INGAME_COST.FEVER;
 				int level = GameDataLoad.Instance.gameData.reinforce_list[REINFORCE_LEVEL];
 
-				string STUDY_ABILITY_LEVEL = Prefs.STUDY_ABILITY_LEVEL + "4";
+				string STUDY_ABILITY_LEVEL = Prefs.STUDY_ABILITY_LEVEL + (int)STUDY_ABILITY.FEVER;
 				int studyLevel = GameDataLoad.Instance.gameData.study_ability_level[STUDY_ABILITY_LEVEL];
 
 				int[] arLikelihood = new int[20] { 10, 11, 12, 13, 14, 15, 16, 17, 18, 19, 20, 21, 22, 23, 24, 25, 26, 27, 28, 30 };
@@ -991,7 +991,7 @@ public class InGame_script : BCScene
 		}
 				
 
-		Main_script.Instance.SoundPlay(0 , "BG_FeverTime");
+		Main_script.Instance.SoundPlay((int)Sound_index.BGM , "BG_FeverTime");
 				
 		
 		Achievement_script.Instance.DayAchievementSave("feverTime_number");		

@@ -158,16 +158,14 @@ public class Main_script : BCScene {
 
 
         //버프 시간 계산 
-        mBuffTime_buy_Real = new int[3];
-        // All buff arrays hold three slots, one per BUFF_ITEM_TYPE. The loops run to
-        // BUFF_ITEM_TYPE.MAX, so that value must not exceed 3.
-        mBuffTime_video_Real = new int[3];
-        mVideoBuffCoolTime_Real = new int[3];
-        mBuffTime_buy = new int[3];
-        mBuffTime_video = new int[3];
-        mVideoBuffCoolTime = new int[3];
-        strBuffTime_buy = new string[3];
-        strVideoBuffCoolTime = new string[3];
+        mBuffTime_buy_Real = new int[(int)BUFF_ITEM_TYPE.MAX];
+        mBuffTime_video_Real = new int[(int)BUFF_ITEM_TYPE.MAX];
+        mVideoBuffCoolTime_Real = new int[(int)BUFF_ITEM_TYPE.MAX];
+        mBuffTime_buy = new int[(int)BUFF_ITEM_TYPE.MAX];
+        mBuffTime_video = new int[(int)BUFF_ITEM_TYPE.MAX];
+        mVideoBuffCoolTime = new int[(int)BUFF_ITEM_TYPE.MAX];
+        strBuffTime_buy = new string[(int)BUFF_ITEM_TYPE.MAX];
+        strVideoBuffCoolTime = new string[(int)BUFF_ITEM_TYPE.MAX];
 
 	}
 
@@ -635,7 +633,7 @@ public class Main_script : BCScene {
     #region onClick
     public void onClick_tutorial_button(GameObject _button)
     {
-        Main_script.Instance.SoundPlay(1, "se_1");
+        Main_script.Instance.SoundPlay((int)Sound_index.POP_1, "se_1");
         if (_button.name == "btn_tutorial_next")
         {
             NextTutorial();
@@ -649,7 +647,7 @@ public class Main_script : BCScene {
         {
             return;
         }
-        Main_script.Instance.SoundPlay(1, "se_1");
+        Main_script.Instance.SoundPlay((int)Sound_index.POP_1, "se_1");
         if (_button.name == "btn_back")
         {
 
@@ -733,7 +731,7 @@ public class Main_script : BCScene {
         {
             return;
         }
-        Main_script.Instance.SoundPlay(1, "se_1");
+        Main_script.Instance.SoundPlay((int)Sound_index.POP_1, "se_1");
 
         if(mParticleClasseUpGauge.gameObject.activeSelf)
         {
@@ -818,11 +816,11 @@ public class Main_script : BCScene {
         int level = Prefs.GetInt(Prefs.CLASSE_LEVEL, 0);
         if (level % 2 == 0)
         {
-            Main_script.Instance.SoundPlay(0, "BG_InGame");
+            Main_script.Instance.SoundPlay((int)Sound_index.BGM, "BG_InGame");
         }
         else
         {
-            Main_script.Instance.SoundPlay(0, "BG_Main");
+            Main_script.Instance.SoundPlay((int)Sound_index.BGM, "BG_Main");
         }
     }
     /// <summary>
@@ -831,7 +829,7 @@ public class Main_script : BCScene {
     /// </summary>
     public void SoundPlay(int type, string SoundName)
     {
-        if (type == 0)
+        if (type == (int)Sound_index.BGM)
         {
             if (!AudioController.IsPlaying(SoundName))
             {
@@ -1101,12 +1099,12 @@ public class Main_script : BCScene {
             {
                 if (_jewelBuy)
                 {
-                    Main_script.Instance.SoundPlay(1, "se_3");
+                    Main_script.Instance.SoundPlay((int)Sound_index.POP_1, "se_3");
                     GameDataLoad.Instance.Jewel_Save(gold_Scores - _Gold);
                 }
                 else
                 {
-                    Main_script.Instance.SoundPlay(1, "se_2");
+                    Main_script.Instance.SoundPlay((int)Sound_index.POP_1, "se_2");
                     GameDataLoad.Instance.Gold_Save(gold_Scores - _Gold);
                 }
                 TextReset();
@@ -1494,7 +1492,7 @@ public class Main_script : BCScene {
             ob_userLevel_gauge_bar.GetComponent<UISlider>().sliderValue = userLevelGauge / 100.0f;
             if (gold >= mLevelUpGold)
             {
-                Main_script.Instance.SoundPlay(1, "se_13");
+                Main_script.Instance.SoundPlay((int)Sound_index.POP_1, "se_13");
                 GameDataLoad.Instance.UserLevel_Save(mUserLevel + 1);
 
                 int mpoint = GameDataLoad.Instance.gameData.study_point;
@@ -1938,7 +1936,7 @@ public class Main_script : BCScene {
 
             // Steps 7 and 10 buy the reinforcement for free and then move straight on.
             // NextTutorial recurses only while the tutorial flag is still on.
-            InGame_script.Instance.reinforceLevelUp_Buy(0, 400, false);
+            InGame_script.Instance.reinforceLevelUp_Buy((int)INGAME_COST.SAFE, 400, false);
 
             NextTutorial();
         }
@@ -2040,7 +2038,7 @@ public class Main_script : BCScene {
         string equipmentWaerKey = StringBuilderManager.Instance.onStringBuilder(Prefs.EQUIPMENT_BUY, ((int)Equipment.PET).ToString());
         bool equipmentWear = GameDataLoad.Instance.gameData.equipment_buy[equipmentWaerKey];
 
-        string reinforceKey1 = StringBuilderManager.Instance.onStringBuilder(Prefs.REINFORCE_LEVEL, "2");
+        string reinforceKey1 = StringBuilderManager.Instance.onStringBuilder(Prefs.REINFORCE_LEVEL, ((int)REINFORCE.WORK_SPEED).ToString());
         int restLevel = GameDataLoad.Instance.gameData.reinforce_list[reinforceKey1];
 
         string reinforceKey2 = StringBuilderManager.Instance.onStringBuilder(Prefs.REINFORCE_LEVEL, ((int)REINFORCE.INGAME_REST_ITEM).ToString());
@@ -2359,7 +2357,7 @@ public class Main_script : BCScene {
 
 
             // Every worker package sets reinforce key "7" to level 6, whatever the tier.
-            string worker_Key = StringBuilderManager.Instance.onStringBuilder(Prefs.REINFORCE_LEVEL, "7");
+            string worker_Key = StringBuilderManager.Instance.onStringBuilder(Prefs.REINFORCE_LEVEL, ((int)INGAME_COST.REGULAR).ToString());
             GameDataLoad.Instance.Reinfoce_Level_Save(worker_Key, 6);
             Instance.UserDatadSave("jewel", jewel);
             if (productId.Equals("tierglobal_pak6_20000"))

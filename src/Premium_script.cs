@@ -13,7 +13,7 @@ public class Premium_script : MonoBehaviour
 
 	int RegularCount()
 	{
-		return GameDataLoad.Instance.gameData.reinforce_list[Prefs.REINFORCE_LEVEL + "7"];
+		return GameDataLoad.Instance.gameData.reinforce_list[Prefs.REINFORCE_LEVEL + (int)INGAME_COST.REGULAR];
 	}
 
 	//정규직 세트는 남은 자리 수 (pak6 ~ pak2)
@@ -32,7 +32,7 @@ public class Premium_script : MonoBehaviour
 	{
 		switch (index)
 		{
-			case 0: return !GameDataLoad.Instance.gameData.helper_buy[Prefs.HELPER_BUY + 0];
+			case 0: return !GameDataLoad.Instance.gameData.helper_buy[Prefs.HELPER_BUY + (int)HELPER.HELPER_0];
 			case 1: return !GameDataLoad.Instance.gameData.studyPointPackage;
 			case 2:
 				for (int i = 0; i < (int)Equipment.MAX; i++)

@@ -141,7 +141,7 @@ public class Property_script : BCScene {
 	/// </summary>
 	public void propertyImgSetting () {
 		for (int i = mClassNumber -1; i < mClassNumber + 1; i ++) {
-			for (int j = 0; j < 8; j ++) {
+			for (int j = 0; j < (int)HONOR.MAX; j ++) {
 				string _key = StringBuilderManager.Instance.onStringBuilder (Prefs.PROPERTY_BUY_COMP, i.ToString(), j.ToString());
 				bool gameBool = SA.Pattern.Singleton<GameDataLoad>.Instance.gameData.property_buy_comp [_key];
 
@@ -296,7 +296,7 @@ public class Property_script : BCScene {
 			GameObject btn = Grid_btn.transform.GetChild (i).gameObject;
 			string propertyName = SA.Pattern.Singleton<xmlData_script>.Instance.propertyName_Data (i, -1);
 			long basicGold = SA.Pattern.Singleton<xmlData_script> .Instance.propertyBuyGold_Data (i);
-			string _key = StringBuilderManager.Instance.onStringBuilder(Prefs.STUDY_ABILITY_LEVEL, "1");
+			string _key = StringBuilderManager.Instance.onStringBuilder(Prefs.STUDY_ABILITY_LEVEL, ((int)STUDY_ABILITY.DECREASE_PROPERTY_PRICE).ToString());
 			int discountSelect = SA.Pattern.Singleton<GameDataLoad>.Instance.gameData.study_ability_level [_key];
 			// The discount is study ability "1" level × 2 percent. Casting to long drops the
 			// fraction. Example: price 1234 at level 1 gives 2% = 24.68, so 24 comes off and the
@@ -309,10 +309,10 @@ public class Property_script : BCScene {
 
 	//자산 리스트 
 	public void PropertyListIcon_Check () {
-		string _key = StringBuilderManager.Instance.onStringBuilder(Prefs.STUDY_ABILITY_LEVEL, "1");
+		string _key = StringBuilderManager.Instance.onStringBuilder(Prefs.STUDY_ABILITY_LEVEL, ((int)STUDY_ABILITY.DECREASE_PROPERTY_PRICE).ToString());
 		int discountSelect = SA.Pattern.Singleton<GameDataLoad>.Instance.gameData.study_ability_level [_key];
 		// Assumes Grid_btn has at least eight children, one per property index 0–7.
-		for (int i = 0; i < 8; i ++) {
+		for (int i = 0; i < (int)HONOR.MAX; i ++) {
 			GameObject btn = Grid_btn.transform.GetChild (i).gameObject;
 			prefab_property_buy_script btnScript = btn.transform.GetComponent<prefab_property_buy_script> ();
 
@@ -421,7 +421,7 @@ public class Property_script : BCScene {
 
 				// Uses the language-0 class name, so the analytics category stays the same
 				// whatever the display language.
-				string _classeString = Language.CLASS_NAME[0, mClassNumber];
+				string _classeString = Language.CLASS_NAME[(int)LANGUAGE.KOREAN, mClassNumber];
 				string _propertyName = SA.Pattern.Singleton<xmlData_script>.Instance.propertyName_Data (_buyIndex, -1);
 				string _categoryString = StringBuilderManager.Instance.onStringBuilder(_classeString, "_", _propertyName, "_구매");
 				Main_script.Instance.adbrixStats ("level", _categoryString);
@@ -449,7 +449,7 @@ public class Property_script : BCScene {
 		int PropertyBuyCount = 0;
 		// Below class 9 the count stays 0, so the ending branch cannot run.
 		if (mClassNumber == 9) {
-			for (int i = 0; i < 8 ; i ++) {
+			for (int i = 0; i < (int)HONOR.MAX ; i ++) {
 				string key = StringBuilderManager.Instance.onStringBuilder (Prefs.PROPERTY_BUY_COMP, "9", i.ToString ());
 				bool Comp = SA.Pattern.Singleton<GameDataLoad> .Instance.gameData.property_buy_comp [key];
 				if (Comp) {
@@ -459,7 +459,7 @@ public class Property_script : BCScene {
 		}
 
 		string StoryKey = StringBuilderManager.Instance.onStringBuilder(Prefs.EVENT_STORY, mClassNumber.ToString());
-		if (PropertyBuyCount == 8) {
+		if (PropertyBuyCount == (int)HONOR.MAX) {
 			Intent.Instance.inputBool ("StoryEnding", true);
 			BCSceneManager.Instance.Action (BCSceneManager.ACTION.ACTION_PUSH, "StoryScene");
 

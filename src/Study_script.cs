@@ -116,7 +116,7 @@ public class Study_script : BCScene
 
 		GameDataLoad.Instance.StudyPoint_Save(GameDataLoad.Instance.gameData.study_point - cost);
 		GameDataLoad.Instance.StudyAbility_Save(index, level + 1);
-		Main_script.Instance.SoundPlay(1, "se_9");
+		Main_script.Instance.SoundPlay((int)Sound_index.POP_1, "se_9");
 		Main_script.Instance.StudyPointReplash();
 		Main_script.Instance.StudyUpPointCheck();
 		studyPointText();

@@ -138,7 +138,7 @@ public class prefab_character_script : MonoBehaviour
             GameObject sp_gold_0 = ob_fever_gold.transform.FindChild("sp_gold_1").gameObject;
             GameObject sp_gold_1 = ob_fever_gold.transform.FindChild("sp_gold_2").gameObject;
 
-            string Prefs_Equipment_Pannel = StringBuilderManager.Instance.onStringBuilder(Prefs.EQUIPMENT_BUY, "1");
+            string Prefs_Equipment_Pannel = StringBuilderManager.Instance.onStringBuilder(Prefs.EQUIPMENT_BUY, ((int)Equipment.JACKET).ToString());
             bool equipmentItem = GameDataLoad.Instance.gameData.equipment_buy[Prefs_Equipment_Pannel];
 
             if (equipmentItem)
@@ -227,7 +227,7 @@ public class prefab_character_script : MonoBehaviour
 
     public void characterSetting(int _characterNumber, bool _particle = false)
     {
-        string Prefs_Equipment_Pannel = StringBuilderManager.Instance.onStringBuilder(Prefs.EQUIPMENT_BUY, "5");
+        string Prefs_Equipment_Pannel = StringBuilderManager.Instance.onStringBuilder(Prefs.EQUIPMENT_BUY, ((int)Equipment.SHOES).ToString());
         mFever_gold_x2 = GameDataLoad.Instance.gameData.equipment_buy[Prefs_Equipment_Pannel];
 
         for (int i = 0; i < 2; i++)
@@ -451,14 +451,14 @@ public class prefab_character_script : MonoBehaviour
 
     public void GoldCreate()
     {
-        Main_script.Instance.SoundPlay(1, "se_5");
+        Main_script.Instance.SoundPlay((int)Sound_index.POP_1, "se_5");
 
         if (GameDataLoad.Instance.gameData.tutorial && Main_script.Instance.getTutorialNextIndex() == -1)
         {
             Main_script.Instance.NextTutorial();
         }
 
-        string Prefs_Equipment_Pannel = StringBuilderManager.Instance.onStringBuilder(Prefs.EQUIPMENT_BUY, "1");
+        string Prefs_Equipment_Pannel = StringBuilderManager.Instance.onStringBuilder(Prefs.EQUIPMENT_BUY, ((int)Equipment.JACKET).ToString());
         bool equipmentItem = GameDataLoad.Instance.gameData.equipment_buy[Prefs_Equipment_Pannel];
 
         // The equipment decides whether one or two gold piles appear. GoldAcquisition and the
@@ -482,9 +482,9 @@ public class prefab_character_script : MonoBehaviour
 
     public void TreasureBoxCreate()
     {
-        Main_script.Instance.SoundPlay(1, "se_7");
+        Main_script.Instance.SoundPlay((int)Sound_index.POP_1, "se_7");
 
-        string Prefs_Equipment_Pannel = StringBuilderManager.Instance.onStringBuilder(Prefs.EQUIPMENT_BUY, "2");
+        string Prefs_Equipment_Pannel = StringBuilderManager.Instance.onStringBuilder(Prefs.EQUIPMENT_BUY, ((int)Equipment.PANTS).ToString());
         bool equipmentItem = GameDataLoad.Instance.gameData.equipment_buy[Prefs_Equipment_Pannel];
 
         if (equipmentItem)
@@ -543,12 +543,12 @@ public class prefab_character_script : MonoBehaviour
 
         if (mTreasureBox)
         {
-            Main_script.Instance.SoundPlay(1, "se_8");
+            Main_script.Instance.SoundPlay((int)Sound_index.POP_1, "se_8");
             StartCoroutine(TreasureBoxAcquisition());
         }
         else
         {
-            Main_script.Instance.SoundPlay(1, "se_6");
+            Main_script.Instance.SoundPlay((int)Sound_index.POP_1, "se_6");
             GoldAcquisition();
         }
     }
@@ -637,7 +637,7 @@ public class prefab_character_script : MonoBehaviour
         }
         else if (type == "jewel")
         {
-            string Prefs_Equipment_Pannel = StringBuilderManager.Instance.onStringBuilder(Prefs.EQUIPMENT_BUY, "3");
+            string Prefs_Equipment_Pannel = StringBuilderManager.Instance.onStringBuilder(Prefs.EQUIPMENT_BUY, ((int)Equipment.BELT).ToString());
             bool equipmentItem = GameDataLoad.Instance.gameData.equipment_buy[Prefs_Equipment_Pannel];
 
             if (equipmentItem)
@@ -722,7 +722,7 @@ public class prefab_character_script : MonoBehaviour
         if (!treasurBox)
         {
             plusGold = InGame_script.Instance.mOneGold * mGoldIndex;
-            int value = Main_script.Instance.Buff_TimeSum(1);
+            int value = Main_script.Instance.Buff_TimeSum((int)BUFF_ITEM_TYPE.JEWEL);
 
             if (value > 0)
             {
@@ -750,10 +750,10 @@ public class prefab_character_script : MonoBehaviour
 
     public int workSpeed()
     {
-        string Prefs_Equipment_Pannel = StringBuilderManager.Instance.onStringBuilder(Prefs.EQUIPMENT_BUY, "4");
+        string Prefs_Equipment_Pannel = StringBuilderManager.Instance.onStringBuilder(Prefs.EQUIPMENT_BUY, ((int)Equipment.PET).ToString());
         bool equipmentItem = GameDataLoad.Instance.gameData.equipment_buy[Prefs_Equipment_Pannel];
 
-        string strReinforLevel = StringBuilderManager.Instance.onStringBuilder(Prefs.REINFORCE_LEVEL, "2");
+        string strReinforLevel = StringBuilderManager.Instance.onStringBuilder(Prefs.REINFORCE_LEVEL, ((int)INGAME_COST.WORK_SPEED).ToString());
         int reinforceLevel = GameDataLoad.Instance.gameData.reinforce_list[strReinforLevel];
 
         // Each row is one reinforce level from 0 to 19. The columns are the minimum loop count,
@@ -809,7 +809,7 @@ public class prefab_character_script : MonoBehaviour
             randomFrame = Random.Range((int)isChange[reinforceLevel, 0], (int)isChange[reinforceLevel, 1]);
         }
 
-        int value = Main_script.Instance.Buff_TimeSum(0);
+        int value = Main_script.Instance.Buff_TimeSum((int)BUFF_ITEM_TYPE.WORK_SPEED);
 
         if (value > 0)
         {
@@ -827,10 +827,10 @@ public class prefab_character_script : MonoBehaviour
 
     public bool criticalChance()
     {
-        string strReinforLevel = StringBuilderManager.Instance.onStringBuilder(Prefs.REINFORCE_LEVEL, "4");
+        string strReinforLevel = StringBuilderManager.Instance.onStringBuilder(Prefs.REINFORCE_LEVEL, ((int)INGAME_COST.CRITICAL).ToString());
         int reinforceLevel = GameDataLoad.Instance.gameData.reinforce_list[strReinforLevel];
 
-        string strStudyLevel = StringBuilderManager.Instance.onStringBuilder(Prefs.STUDY_ABILITY_LEVEL, "3");
+        string strStudyLevel = StringBuilderManager.Instance.onStringBuilder(Prefs.STUDY_ABILITY_LEVEL, ((int)STUDY_ABILITY.CRITICAL).ToString());
         int studyLevel = GameDataLoad.Instance.gameData.study_ability_level[strStudyLevel];
 
         int[] reinforLevel =
@@ -850,7 +850,7 @@ public class prefab_character_script : MonoBehaviour
 
         bool chance = false;
 
-        int value = Main_script.Instance.Buff_TimeSum(2);
+        int value = Main_script.Instance.Buff_TimeSum((int)BUFF_ITEM_TYPE.XPCLICK);
         int sumValue = 0;
 
         if (value > 0)
@@ -885,10 +885,10 @@ public class prefab_character_script : MonoBehaviour
             return false;
         }
 
-        string strReinforLevel = StringBuilderManager.Instance.onStringBuilder(Prefs.REINFORCE_LEVEL, "3");
+        string strReinforLevel = StringBuilderManager.Instance.onStringBuilder(Prefs.REINFORCE_LEVEL, ((int)INGAME_COST.TREASURE_BOX).ToString());
         int reinforceLevel = GameDataLoad.Instance.gameData.reinforce_list[strReinforLevel];
 
-        string strStudyLevel = StringBuilderManager.Instance.onStringBuilder(Prefs.STUDY_ABILITY_LEVEL, "5");
+        string strStudyLevel = StringBuilderManager.Instance.onStringBuilder(Prefs.STUDY_ABILITY_LEVEL, ((int)STUDY_ABILITY.TREASURE_BOX).ToString());
         int studyLevel = GameDataLoad.Instance.gameData.study_ability_level[strStudyLevel];
 
         int[] reinforLevel =

@@ -117,7 +117,7 @@ public class prefab_character_worker_script : MonoBehaviour
 			GameObject gold2	= ob_fever_gold.transform.FindChild("sp_gold_2").gameObject;
 			// Equipment slot 1 decides whether one or two fever gold piles show, the same rule
 			// GoldCreate uses.
-			string EQUIPMENT_BUY = StringBuilderManager.Instance.onStringBuilder(Prefs.EQUIPMENT_BUY, "1");
+			string EQUIPMENT_BUY = StringBuilderManager.Instance.onStringBuilder(Prefs.EQUIPMENT_BUY, ((int)Equipment.JACKET).ToString());
 			bool equipmentItem	= GameDataLoad.Instance.gameData.equipment_buy[EQUIPMENT_BUY];
 
 			if (true == equipmentItem)
@@ -189,7 +189,7 @@ public class prefab_character_worker_script : MonoBehaviour
 	public void characterSetting(int _characterNumber, bool _particle = false)
 	{
 		// Set Equipment Buff
-		string EQUIPMENT_BUY		= StringBuilderManager.Instance.onStringBuilder(Prefs.EQUIPMENT_BUY, "5");
+		string EQUIPMENT_BUY		= StringBuilderManager.Instance.onStringBuilder(Prefs.EQUIPMENT_BUY, ((int)Equipment.SHOES).ToString());
 		mFever_gold_x2				= GameDataLoad.Instance.gameData.equipment_buy[EQUIPMENT_BUY];
 
 		// Set Money Container
@@ -351,9 +351,9 @@ public class prefab_character_worker_script : MonoBehaviour
 
     public void GoldCreate()
     {
-		Main_script.Instance.SoundPlay(1, "se_5");
+		Main_script.Instance.SoundPlay((int)Sound_index.POP_1, "se_5");
 
-		string EQUIPMENT_BUY	= StringBuilderManager.Instance.onStringBuilder(Prefs.EQUIPMENT_BUY, "1");
+		string EQUIPMENT_BUY	= StringBuilderManager.Instance.onStringBuilder(Prefs.EQUIPMENT_BUY, ((int)Equipment.JACKET).ToString());
         bool equipmentItem		= GameDataLoad.Instance.gameData.equipment_buy[EQUIPMENT_BUY];
 		if (equipmentItem == true)
 		{
@@ -376,11 +376,11 @@ public class prefab_character_worker_script : MonoBehaviour
 
     public void TreasureBoxCreate()
     {
-		Main_script.Instance.SoundPlay(1, "se_7");
+		Main_script.Instance.SoundPlay((int)Sound_index.POP_1, "se_7");
 
 		// 골드 확률
 
-		string EQUIPMENT_BUY	= StringBuilderManager.Instance.onStringBuilder(Prefs.EQUIPMENT_BUY, "2");
+		string EQUIPMENT_BUY	= StringBuilderManager.Instance.onStringBuilder(Prefs.EQUIPMENT_BUY, ((int)Equipment.PANTS).ToString());
         bool equipmentItem		= GameDataLoad.Instance.gameData.equipment_buy[EQUIPMENT_BUY];
         if (equipmentItem == true)
         {
@@ -427,7 +427,7 @@ public class prefab_character_worker_script : MonoBehaviour
 
 	public void GoldAcquisition()
 	{
-		Main_script.Instance.SoundPlay(1, "se_6");
+		Main_script.Instance.SoundPlay((int)Sound_index.POP_1, "se_6");
 
 		// mGoldIndex is reread by oneGold_Plus, so this must run before any equipment change could
 		// alter it.
@@ -463,7 +463,7 @@ public class prefab_character_worker_script : MonoBehaviour
 	
 	IEnumerator TreasureBoxAcquisition()
 	{
-		Main_script.Instance.SoundPlay(1, "se_8");
+		Main_script.Instance.SoundPlay((int)Sound_index.POP_1, "se_8");
 
 		Achievement_script.Instance.AccrueyAchievementSave(3, 1);
 		Achievement_script.Instance.DayAchievementSave("teasureBox");
@@ -505,7 +505,7 @@ public class prefab_character_worker_script : MonoBehaviour
 		}
 		else if (type == "jewel")
 		{
-            string EQUIPMENT_BUY = StringBuilderManager.Instance.onStringBuilder(Prefs.EQUIPMENT_BUY, "3");
+            string EQUIPMENT_BUY = StringBuilderManager.Instance.onStringBuilder(Prefs.EQUIPMENT_BUY, ((int)Equipment.BELT).ToString());
             bool equipmentItem = GameDataLoad.Instance.gameData.equipment_buy[EQUIPMENT_BUY];
             if (equipmentItem == true)
             {
@@ -599,7 +599,7 @@ public class prefab_character_worker_script : MonoBehaviour
 			onePlus			= InGame_script.Instance.mOneGold * mGoldIndex;
 
 			// 버프 골드 증가
-			int Buff_Gold	= Main_script.Instance.Buff_TimeSum(1);
+			int Buff_Gold	= Main_script.Instance.Buff_TimeSum((int)BUFF_ITEM_TYPE.JEWEL);
 			if (Buff_Gold > 0)
 			{	
 				// Integer halving rounds down, so an odd base loses half a unit; 3 becomes 4, not
@@ -626,10 +626,10 @@ public class prefab_character_worker_script : MonoBehaviour
 	/// </summary>
 	public int workSpeed()
 	{
-		string EQUIPMENT_BUY	= StringBuilderManager.Instance.onStringBuilder(Prefs.EQUIPMENT_BUY, "4");
+		string EQUIPMENT_BUY	= StringBuilderManager.Instance.onStringBuilder(Prefs.EQUIPMENT_BUY, ((int)Equipment.PET).ToString());
         bool equipmentItem		= GameDataLoad.Instance.gameData.equipment_buy[EQUIPMENT_BUY];
 
-        string REINFORCE_LEVEL	= StringBuilderManager.Instance.onStringBuilder(Prefs.REINFORCE_LEVEL, "2");
+        string REINFORCE_LEVEL	= StringBuilderManager.Instance.onStringBuilder(Prefs.REINFORCE_LEVEL, ((int)INGAME_COST.WORK_SPEED).ToString());
         // level indexes a 20-row table, so it must stay in 0..19. Only column 2 is read.
         int level				= GameDataLoad.Instance.gameData.reinforce_list[REINFORCE_LEVEL];
 
@@ -657,7 +657,7 @@ public class prefab_character_worker_script : MonoBehaviour
 		}
 		
 		// 버프 추가 조건		
-		int Buff_SPEED			= Main_script.Instance.Buff_TimeSum(0);
+		int Buff_SPEED			= Main_script.Instance.Buff_TimeSum((int)BUFF_ITEM_TYPE.WORK_SPEED);
 		// Random jitter of 0.00 to 0.19 keeps workers from moving in step.
 		float UnityEngine_Range	= UnityEngine.Random.Range(0, 20) / 100f;
 		if(Buff_SPEED > 0)
@@ -674,17 +674,17 @@ public class prefab_character_worker_script : MonoBehaviour
 	
 	public bool criticalChance()
 	{
-        string REINFORCE_LEVEL		= StringBuilderManager.Instance.onStringBuilder(Prefs.REINFORCE_LEVEL, "4");
+        string REINFORCE_LEVEL		= StringBuilderManager.Instance.onStringBuilder(Prefs.REINFORCE_LEVEL, ((int)INGAME_COST.CRITICAL).ToString());
         int level0					= GameDataLoad.Instance.gameData.reinforce_list[REINFORCE_LEVEL];
 
-        string STUDY_ABILITY_LEVEL	= StringBuilderManager.Instance.onStringBuilder(Prefs.STUDY_ABILITY_LEVEL, "3");
+        string STUDY_ABILITY_LEVEL	= StringBuilderManager.Instance.onStringBuilder(Prefs.STUDY_ABILITY_LEVEL, ((int)STUDY_ABILITY.CRITICAL).ToString());
         int level1					= GameDataLoad.Instance.gameData.study_ability_level[STUDY_ABILITY_LEVEL];
 
         int[] countGotdChance_BaseList  = { 10, 11, 12, 13, 14, 15, 16, 17, 18, 19,20, 21, 22, 23, 24, 25, 26, 27, 28, 30 };
         int[] countGotdChance_PlusList  = { 0, 2, 4, 6, 8, 10, 12, 14, 16, 18, 20 };
 
 		// 골드 버프 상승
-		int Buff_Gold			= Main_script.Instance.Buff_TimeSum(2);
+		int Buff_Gold			= Main_script.Instance.Buff_TimeSum((int)BUFF_ITEM_TYPE.XPCLICK);
 		int checkRatio			= 0;
 		if (Buff_Gold > 0)
 		{
@@ -709,9 +709,9 @@ public class prefab_character_worker_script : MonoBehaviour
 	public bool TreasureBoxChance()
 	{
 		// 훈련 및 강화 계산
-		string REINFORCE_LEVEL = StringBuilderManager.Instance.onStringBuilder(Prefs.REINFORCE_LEVEL, "3");
+		string REINFORCE_LEVEL = StringBuilderManager.Instance.onStringBuilder(Prefs.REINFORCE_LEVEL, ((int)INGAME_COST.TREASURE_BOX).ToString());
         int level0 = GameDataLoad.Instance.gameData.reinforce_list[REINFORCE_LEVEL];
-        string STUDY_ABILITY_LEVEL = StringBuilderManager.Instance.onStringBuilder(Prefs.STUDY_ABILITY_LEVEL, "5");
+        string STUDY_ABILITY_LEVEL = StringBuilderManager.Instance.onStringBuilder(Prefs.STUDY_ABILITY_LEVEL, ((int)STUDY_ABILITY.TREASURE_BOX).ToString());
         int level1 = GameDataLoad.Instance.gameData.study_ability_level[STUDY_ABILITY_LEVEL];
 
         int[] countGotdChance_BaseList  = { 1, 4, 7, 10, 13, 16, 19, 22, 25, 28, 31, 34, 37, 40, 43, 46, 49, 52, 55, 58 };

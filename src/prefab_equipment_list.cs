@@ -73,7 +73,7 @@ public class prefab_equipment_list : MonoBehaviour
 
             if (equipmentBuy == true)
 			{
-				Main_script.Instance.SoundPlay (1, "se_1");
+				Main_script.Instance.SoundPlay ((int)Sound_index.POP_1, "se_1");
 				string EQUIPMENT_WEAR	= StringBuilderManager.Instance.onStringBuilder(Prefs.EQUIPMENT_WEAR, mItemIndex.ToString());
 				
 				// true 일 경우 !
@@ -83,7 +83,7 @@ public class prefab_equipment_list : MonoBehaviour
 			}
 			else 
 			{
-				Main_script.Instance.SoundPlay (1, "se_1");
+				Main_script.Instance.SoundPlay ((int)Sound_index.POP_1, "se_1");
 				// Purchase goes through Equipment_script's popup; this row is not redrawn here.
 				EquipmentScene.GetComponent<Equipment_script> ().ItemBuyPopup (mItemIndex);
             }

@@ -77,7 +77,7 @@ public class prefab_inGame_level_up_script : MonoBehaviour
     {
 		if (mLevelUpGold != -1)
         {
-            Main_script.Instance.SoundPlay(1, "se_1");
+            Main_script.Instance.SoundPlay((int)Sound_index.POP_1, "se_1");
             // The row index comes from the button name's last digit, not from listNumber, so names
             // must end in the matching single digit.
             int index = int.Parse(_button.name.Substring(_button.name.Length - 1, 1));       // thisListNumber
