@@ -276,8 +276,7 @@ public class Achievement_popup : BCLayer {
 				//보상
 				if( i < 5 )
 				{
-					string		day_c	=	StringBuilderManager.Instance.onStringBuilder("+", Strings.DAY_ACHIEVEMENT_COMP.ToString() );
-					Label_comp[i].text	=	day_c ;
+					Label_comp[i].text	=	StringBuilderManager.Instance.onStringBuilder("+", Strings.DAY_ACHIEVEMENT_COMP.ToString() );
 
 					CompClearCheck(i);
 				}
@@ -297,13 +296,11 @@ public class Achievement_popup : BCLayer {
 
 					if( i == 4 )
 					{
-						var		_s4			=	StringBuilderManager.Instance.onStringBuilder( "p08_2_icon_" , (classe+2).ToString()	);
-						sp_icon.GetComponent<UISprite>().spriteName	=	_s4;
+						sp_icon.GetComponent<UISprite>().spriteName	=	StringBuilderManager.Instance.onStringBuilder( "p08_2_icon_" , (classe+2).ToString()	);
 
 						Label_achievemnt_title[i].text	=	Language.ACHIEVEMENT_CLASS_TITLE[ Strings.LANGUAGE_TYPE , classe ];
 
-						var		ss_str		=	StringBuilderManager.Instance.onStringBuilder("+", Strings.ACCRUE_CLASSE_UP_COMP[ classe ].ToString() );
-						Label_comp[i].text	=	ss_str;
+						Label_comp[i].text	=	StringBuilderManager.Instance.onStringBuilder("+", Strings.ACCRUE_CLASSE_UP_COMP[ classe ].ToString() );
 					}
 					else if ( i < 4 )
 					{
@@ -328,8 +325,7 @@ public class Achievement_popup : BCLayer {
 						Label_achievemnt_title[i].GetComponent<UILabel>().text		=	_fomula;
 
 
-						var			ss_fo		=	StringBuilderManager.Instance.onStringBuilder("+", Strings.ACCRUE_ACHIEVEMENT[ i ,classe , 1 ].ToString() );
-						Label_comp[i].text	=	ss_fo;
+						Label_comp[i].text	=	StringBuilderManager.Instance.onStringBuilder("+", Strings.ACCRUE_ACHIEVEMENT[ i ,classe , 1 ].ToString() );
 					}
 
 					CompClearCheck( i );

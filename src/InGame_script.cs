@@ -243,8 +243,7 @@ public class InGame_script : BCScene
 		{
 			Vector3 position = character_position(0,i);
 			
-			GameObject temp = Prefab_script.Instance.prefab_character;
-			GameObject prefab_character = Instantiate(temp) as GameObject;
+			GameObject prefab_character = Instantiate(Prefab_script.Instance.prefab_character) as GameObject;
 			prefab_character.transform.parent = ob_non_worker.transform;
             prefab_character.transform.localPosition = position;
 			prefab_character.transform.localScale = new Vector3(0.9f,0.9f,0.9f);
@@ -297,8 +296,7 @@ public class InGame_script : BCScene
             {
                 Vector3 position = character_position(1, i);
 
-                GameObject temp = Prefab_script.Instance.prefab_character_worker;
-                GameObject prefab_character_worker = Instantiate(temp) as GameObject;
+                GameObject prefab_character_worker = Instantiate(Prefab_script.Instance.prefab_character_worker) as GameObject;
                 prefab_character_worker.transform.parent = ob_worker.transform;
                 prefab_character_worker.transform.localPosition = position;
                 prefab_character_worker.transform.localScale = new Vector3(0.9f, 0.9f, 0.9f);
@@ -339,8 +337,7 @@ public class InGame_script : BCScene
         {
             Vector3 position = character_position(2, i);
 
-            GameObject temp = Prefab_script.Instance.prefab_character_helper;
-            GameObject prefabCharacter = Instantiate(temp) as GameObject;
+            GameObject prefabCharacter = Instantiate(Prefab_script.Instance.prefab_character_helper) as GameObject;
             prefabCharacter.GetComponent<prefab_character_helper_script>().MentSetting(i);
             prefabCharacter.transform.parent = ob_helper.transform;
             prefabCharacter.transform.localPosition = position;
@@ -667,8 +664,7 @@ public class InGame_script : BCScene
 			if(_jewelBuy)
 			{
 				//보석
-				GameObject temp = Prefab_script.Instance.prefab_jewel_lack_popup;
-                GameObject ob_popup = Main_script.Instance.popupSetting(temp, true) as GameObject;
+                Main_script.Instance.popupSetting(Prefab_script.Instance.prefab_jewel_lack_popup, true);
 			}
                        
 		}

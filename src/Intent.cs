@@ -54,8 +54,7 @@ public class Intent : MonoBehaviour
   {
     if (this.dictionaryString.ContainsKey(key))
     {
-      string temp = this.dictionaryString[key];
-      return temp;
+      return this.dictionaryString[key];
     }
     else
     {
@@ -76,8 +75,7 @@ public class Intent : MonoBehaviour
   {
     if (this.dictionaryInt.ContainsKey(key))
     {
-      int temp = this.dictionaryInt[key];
-      return temp;
+      return this.dictionaryInt[key];
     }
     else
     {
@@ -98,8 +96,7 @@ public class Intent : MonoBehaviour
   {
     if (this.dictionaryLong.ContainsKey(key))
     {
-      long temp = this.dictionaryLong[key];
-      return temp;
+      return this.dictionaryLong[key];
     }
     else
     {
@@ -120,8 +117,7 @@ public class Intent : MonoBehaviour
   {
     if (this.dictionaryFloat.ContainsKey(key))
     {
-      float temp = this.dictionaryFloat[key];
-      return temp;
+      return this.dictionaryFloat[key];
     }
     else
     {

@@ -1257,8 +1257,7 @@ public class Main_script : BCScene {
             {
                 // The leftover TweenScale is removed before hiding, so the next scale-up starts
                 // from a fresh tween.
-                TweenScale tween = ((TweenScale)sp_persent_box.transform.GetComponent<TweenScale>());
-                Destroy(tween);
+                Destroy(sp_persent_box.GetComponent<TweenScale>());
             }
             persentAni = true;
             sp_persent_box.SetActive(false);
@@ -1389,7 +1388,7 @@ public class Main_script : BCScene {
             }
         }
 
-        float mClasseUpGauge = ((float)classeComp / (float)((int)HONOR.MAX)) * 1.0F;
+        float mClasseUpGauge = (float)classeComp / (int)HONOR.MAX;
         ob_classeUp_gauge_bar.GetComponent<UISlider>().value = mClasseUpGauge;
 
         string ment = Language.CLASS_UP_TERMS_MENT[Strings.LANGUAGE_TYPE].Replace("#", index.ToString());
@@ -1709,10 +1708,10 @@ public class Main_script : BCScene {
             // The gold video pays 100 taps at the current bonus income. TestGold lets it through
             // the gold cap.
             long gold = oneGold_Plus();
-            UserDatadSave("gold", gold * 100 * 1, true);
+            UserDatadSave("gold", gold * 100, true);
             VideoBuff_btn_Icon(false);
-            string strGold1 = ChangeNumberToString(gold * 100 * 1);
-            string strGold = Language.VIDEO_CALLBACK_MENT[Strings.LANGUAGE_TYPE].Replace("#", strGold1.ToString());
+            string strGold1 = ChangeNumberToString(gold * 100);
+            string strGold = Language.VIDEO_CALLBACK_MENT[Strings.LANGUAGE_TYPE].Replace("#", strGold1);
             TostMessage(strGold);
         }
         Achievement_script.Instance.setVideoBonus();
@@ -2099,8 +2098,7 @@ public class Main_script : BCScene {
             {
                 UserDatadSave("gold", reslt, false);
 				GameObject popup = Prefab_script.Instance.prefab_rest_gold_popup;
-				GameObject tempObs = popupSetting(popup);
-				tempObs.GetComponent<Rest_gold_popup>().PopupSetting(reslt);
+				popupSetting(popup).GetComponent<Rest_gold_popup>().PopupSetting(reslt);
             }
             // RAST_TIME is reset to now, so the same span is never paid twice.
             string nowTime = TimeManager.Instance.Now.ToString();

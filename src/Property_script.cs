@@ -411,8 +411,7 @@ public class Property_script : BCScene {
 				gold_particle.transform.parent = mParticleCamera.transform;
 				gold_particle.transform.localPosition = new Vector3 (0f, 220f, 0f);
 				gold_particle.transform.localScale =  new Vector3 (0.8f, 0.8f, 0.8f);
-				bool ChansuCt = Main_script.Instance.ClasseUpGauge ();
-				Main_script.Instance.mClasseUp_popup = ChansuCt;
+				Main_script.Instance.mClasseUp_popup = Main_script.Instance.ClasseUpGauge ();
 
 				//자산구매 할 때 스토리씬 출력해주기.
 				if (_buyIndex > 3) {

@@ -41,8 +41,7 @@ public class prefab_character_script : MonoBehaviour
     void Start()
     {
         // The max-gold feedback animator stays disabled until a tap on capped gold plays it.
-        GameObject gold_money = ob_money_obj.gameObject;
-        Animator ani = gold_money.GetComponent<Animator>();
+        Animator ani = ob_money_obj.GetComponent<Animator>();
         ani.enabled = false;
 
         StartCoroutine(GoldMaxCheck());
@@ -71,8 +70,7 @@ public class prefab_character_script : MonoBehaviour
             }
             else
             {
-                GameObject gold_money = ob_money_obj.gameObject;
-                Animator ani = gold_money.GetComponent<Animator>();
+                Animator ani = ob_money_obj.GetComponent<Animator>();
                 ani.enabled = true;
                 ani.Play(0);
             }
@@ -99,8 +97,7 @@ public class prefab_character_script : MonoBehaviour
             }
             else
             {
-                GameObject gold_money = ob_money_obj.gameObject;
-                Animator ani = gold_money.GetComponent<Animator>();
+                Animator ani = ob_money_obj.GetComponent<Animator>();
                 ani.enabled = true;
                 ani.Play(0);
             }

@@ -89,9 +89,7 @@ public class prefab_property_buy_script : MonoBehaviour {
 			}
 			else
 			{	
-				var		_mbg	=	mBuyGold;
-				var		b_str	=	Main_script.Instance.ChangeNumberToString( _mbg );
-				Label_gold.GetComponent<UILabel>().text			=	b_str;
+				Label_gold.GetComponent<UILabel>().text			=	Main_script.Instance.ChangeNumberToString( mBuyGold );
 				Label_gold.GetComponent<UILabel>().color		=	new UnityEngine.Color( 0.99609375f , 0.99609375f , 0.99609375f );
 			}
 		}

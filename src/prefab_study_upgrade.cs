@@ -27,8 +27,7 @@ public class prefab_study_upgrade : MonoBehaviour {
 		var		ss_str		=	StringBuilderManager.Instance.onStringBuilder( Prefs.STUDY_ABILITY_LEVEL , _studyUpNumber.ToString());
 		mStrStudyLevel		=	SA.Pattern.Singleton<GameDataLoad>.Instance.gameData.study_ability_level[ ss_str ];
 
-		var		b_str		=	StringBuilderManager.Instance.onStringBuilder( mStrStudyLevel.ToString() ,"/10");
-		Label_point.text		=	b_str;
+		Label_point.text		=	StringBuilderManager.Instance.onStringBuilder( mStrStudyLevel.ToString() ,"/10");
 
 		// mStudyUpNumber must already be set, because StudyIconOnOff builds the sprite name from
 		// it rather than from its argument.
