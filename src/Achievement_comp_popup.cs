@@ -117,9 +117,9 @@ public class Achievement_comp_popup : BCLayer {
 	{
 		// If this achievement's clear flag is already saved, the pop-up closes at once without
 		// showing anything.
-		var		_b	=	Prefs.GetBool(mAchiClearName, false );
+		var		cleared	=	Prefs.GetBool(mAchiClearName, false );
 
-		if( _b )
+		if( cleared )
 		{	
 			EndLayer();
 			Main_script.Instance.popupClose(false);
@@ -131,9 +131,9 @@ public class Achievement_comp_popup : BCLayer {
 		///데이치 업적
 		if( mAchiType.Equals( "achi_day"))
 		{
-			var		pop_str	=	StringBuilderManager.Instance.onStringBuilder( Prefs.DAY_ACHI_POPUP , mAchiName );
+			var		popupKey	=	StringBuilderManager.Instance.onStringBuilder( Prefs.DAY_ACHI_POPUP , mAchiName );
 			// Records that the daily pop-up for this achievement has been shown.
-			Prefs.SetBool( pop_str , true );
+			Prefs.SetBool( popupKey , true );
 
 			Label_title.text		=	Language.ACHIEVEMENT_COMP_TITLE[ Strings.LANGUAGE_TYPE , 0 ];
 

@@ -212,9 +212,9 @@ public class Achievement_popup : BCLayer {
 		
 		// Free-charge buttons are numbered from 1 in their names, and FreeCharge gets a 0-based
 		// index.
-		int	num	= 	System.Int32.Parse(_button.name.Substring(_button.name.Length-1,1)) - 1;
+		int	chargeType	= 	System.Int32.Parse(_button.name.Substring(_button.name.Length-1,1)) - 1;
 
-		Main_script.Instance.FreeCharge( num ) ;									//무료 충전
+		Main_script.Instance.FreeCharge( chargeType ) ;									//무료 충전
 	}
 
 
@@ -253,23 +253,23 @@ public class Achievement_popup : BCLayer {
 				}
 				else
 				{
-					string		_fomula	=	string.Empty;
+					string		_title	=	string.Empty;
 
 					if( i == 1 )
 					{
 						var		_val	=	Main_script.Instance.ChangeNumberToString( mDay_persent_Max[i] );
 						
-						_fomula		=	Language.ACHIEVEMENT_NAME[ Strings.LANGUAGE_TYPE , i].Replace("#",_val);
+						_title		=	Language.ACHIEVEMENT_NAME[ Strings.LANGUAGE_TYPE , i].Replace("#",_val);
 					}
 					else
 					{
 						var		_val	=	mDay_persent_Max[i].ToString("#,##0");
 						
-						_fomula		=	Language.ACHIEVEMENT_NAME[ Strings.LANGUAGE_TYPE , i].Replace("#",_val);
+						_title		=	Language.ACHIEVEMENT_NAME[ Strings.LANGUAGE_TYPE , i].Replace("#",_val);
 					}
 
 					
-					Label_achievemnt_title[i].GetComponent<UILabel>().text		=	_fomula;
+					Label_achievemnt_title[i].GetComponent<UILabel>().text		=	_title;
 				}
 
 
@@ -286,9 +286,9 @@ public class Achievement_popup : BCLayer {
 			{
 				if( i < 5 )
 				{
-					var			str_g1		=	SA.Pattern.Singleton<Achievement_script>.Instance.mAccrueName;
+					var			accrueName		=	SA.Pattern.Singleton<Achievement_script>.Instance.mAccrueName;
 
-					var			str			=	StringBuilderManager.Instance.onStringBuilder( Prefs.ACCRUE_COMP , str_g1[i] );
+					var			str			=	StringBuilderManager.Instance.onStringBuilder( Prefs.ACCRUE_COMP , accrueName[i] );
 					// classe is the cumulative achievement's current tier and selects the target
 					// and reward columns. Row 4 is the class-up chain and its icon is numbered
 					// classe+2.
@@ -307,22 +307,22 @@ public class Achievement_popup : BCLayer {
 						var			_val	=	Strings.ACCRUE_ACHIEVEMENT[ i ,classe , 0 ];
 
 
-						var			_fomula	=	string.Empty;
+						var			_title	=	string.Empty;
 	
 						if( i == 1 )
 						{
 							var		_valD	=	Main_script.Instance.ChangeNumberToString( _val );
 
-							_fomula		=	Language.ACHIEVEMENT_NAME[ Strings.LANGUAGE_TYPE , i].Replace("#",_valD);
+							_title		=	Language.ACHIEVEMENT_NAME[ Strings.LANGUAGE_TYPE , i].Replace("#",_valD);
 						}
 						else
 						{
 							var		_valD	=	_val.ToString("#,##0");
 							
-							_fomula		=	Language.ACHIEVEMENT_NAME[ Strings.LANGUAGE_TYPE , i].Replace("#",_valD);
+							_title		=	Language.ACHIEVEMENT_NAME[ Strings.LANGUAGE_TYPE , i].Replace("#",_valD);
 						}
 						
-						Label_achievemnt_title[i].GetComponent<UILabel>().text		=	_fomula;
+						Label_achievemnt_title[i].GetComponent<UILabel>().text		=	_title;
 
 
 						Label_comp[i].text	=	StringBuilderManager.Instance.onStringBuilder("+", Strings.ACCRUE_ACHIEVEMENT[ i ,classe , 1 ].ToString() );
@@ -335,15 +335,15 @@ public class Achievement_popup : BCLayer {
 			
 			
 			//무료 보상 체크
-			int			ss;
+			int			bonusCount;
 
 			if( i == 5 )
 			{
-				ss			=		Prefs.GetInt(Prefs.BOUNS_ACHIEVEMENT_FREE , 0);
+				bonusCount			=		Prefs.GetInt(Prefs.BOUNS_ACHIEVEMENT_FREE , 0);
 
 				// Bonus rows switch to the claimable look once 3 free or 5 video counts are
 				// reached.
-				if( ss == 3 )
+				if( bonusCount == 3 )
 				{
 					Bouns_CompBtnCheck( 5 , true );
 				}
@@ -352,9 +352,9 @@ public class Achievement_popup : BCLayer {
 
 			if( i == 6 )
 			{
-				ss			=		Prefs.GetInt(Prefs.BOUNS_ACHIEVEMENT_VIDEO , 0);
+				bonusCount			=		Prefs.GetInt(Prefs.BOUNS_ACHIEVEMENT_VIDEO , 0);
 				
-				if( ss == 5 )
+				if( bonusCount == 5 )
 				{
 					Bouns_CompBtnCheck( 6 , true );
 				}
@@ -437,37 +437,37 @@ public class Achievement_popup : BCLayer {
 	{
 		// Daily rows lock once their saved complete flag is set. Cumulative rows lock at the last
 		// tier: 9 for the class-up row and 30 for the others.
-		var			_b		=	false;
+		var			cleared		=	false;
 
 		if( mDayPage )
 		{
 			string sb	=	StringBuilderManager.Instance.onStringBuilder( Prefs.DAY_ACHI_COMP , SA.Pattern.Singleton<Achievement_script>.Instance.mAchiName[ index ] );
-			_b					=  Prefs.GetBool(sb, false );
+			cleared					=  Prefs.GetBool(sb, false );
 		}
 		else
 		{
-			var			str_g1		=	SA.Pattern.Singleton<Achievement_script>.Instance.mAccrueName;
+			var			accrueName		=	SA.Pattern.Singleton<Achievement_script>.Instance.mAccrueName;
 
-			var			str			=	StringBuilderManager.Instance.onStringBuilder( Prefs.ACCRUE_COMP , str_g1[index] );
+			var			str			=	StringBuilderManager.Instance.onStringBuilder( Prefs.ACCRUE_COMP , accrueName[index] );
 			var			classe		=	SA.Pattern.Singleton<GameDataLoad>.Instance.gameData.accrue_comp[ str ];
 
 			if( index ==  4 )
 			{
 				if(  classe == 9 )
 				{
-					_b				=	true;
+					cleared				=	true;
 				}
 			}
 			else
 			{
 				if(  classe == 30 )
 				{
-					_b				=	true;
+					cleared				=	true;
 				}
 			}
 		}
 
-		if( _b )
+		if( cleared )
 		{
 			sp_lock[index].SetActive(true);	
 			btn_sel[index].GetComponent<UIButton>().enabled		=	false;
@@ -491,7 +491,7 @@ public class Achievement_popup : BCLayer {
 		var			day_fever	=	SA.Pattern.Singleton<Achievement_script>.Instance.mDay_FeverTime_number;
 		var			day_teasure	=	SA.Pattern.Singleton<Achievement_script>.Instance.mDay_TeasureBox;
 
-		var			infinity2	=	new long[]{ day_pick	,
+		var			dayCount	=	new long[]{ day_pick	,
 												day_accrue	,
 												day_fever	,
 												day_teasure	
@@ -499,7 +499,7 @@ public class Achievement_popup : BCLayer {
 
 		// Counts how many of rows 0-3 have reached 100% in this pass; row 4 reads this count, so
 		// row 4 must be processed last.
-		int		_infinity		=	0;
+		int		dayClearCount		=	0;
 		for( int i = 0 ; i < 5 ; i++  )
 		{	
 			
@@ -507,14 +507,14 @@ public class Achievement_popup : BCLayer {
 
 			if( i == 4 )
 			{
-				numNow			=	( (float)_infinity	/	( mDay_persent_Max[ i ]) ) * 100.0f;
+				numNow			=	( (float)dayClearCount	/	( mDay_persent_Max[ i ]) ) * 100.0f;
 			}
 			else
 			{
-				numNow			=	( (float)infinity2[ i ]   /  ( mDay_persent_Max[ i ]) ) * 100.0f;
+				numNow			=	( (float)dayCount[ i ]   /  ( mDay_persent_Max[ i ]) ) * 100.0f;
 
 				if( numNow >= 100 )
-					_infinity		=	_infinity	+	1;
+					dayClearCount		=	dayClearCount	+	1;
 
 			}
 
@@ -532,13 +532,13 @@ public class Achievement_popup : BCLayer {
 
 			if ( i == 0 || i == 1  ) 
 			{			
-				var		val_Current		=	Main_script.Instance.ChangeNumberToString( infinity2[i] );
+				var		val_Current		=	Main_script.Instance.ChangeNumberToString( dayCount[i] );
 				var		val_Max			=	Main_script.Instance.ChangeNumberToString( mDay_persent_Max[i] );
 
 
 				// The shown current value is clamped to the maximum, e.g. 1200 of 1000 displays
 				// "1000 / 1000".
-				if( infinity2[i] > mDay_persent_Max[i])
+				if( dayCount[i] > mDay_persent_Max[i])
 				{
 					val_Current		= val_Max;
 				}
@@ -548,17 +548,17 @@ public class Achievement_popup : BCLayer {
 			else if ( i == 4 ) 
 			{
 				
-				var		val_Current		=	_infinity.ToString();
+				var		val_Current		=	dayClearCount.ToString();
 				var		val_Max			=	mDay_persent_Max[i].ToString();
 
 				Label_persent[i].text	=	StringBuilderManager.Instance.onStringBuilder( val_Current  , " / " , val_Max );
 			}
 			else
 			{
-				var		val_Current			=	infinity2[i].ToString();
+				var		val_Current			=	dayCount[i].ToString();
 				var		val_Max				=	mDay_persent_Max[i].ToString();
 				
-				if( infinity2[i] > mDay_persent_Max[i])
+				if( dayCount[i] > mDay_persent_Max[i])
 				{
 					val_Current		=	val_Max;
 				}
@@ -572,33 +572,33 @@ public class Achievement_popup : BCLayer {
 
 	public	void	AccruePsersentGauge()
 	{
-		string[]	str_g1				=	SA.Pattern.Singleton<Achievement_script>.Instance.mAccrueName;
+		string[]	accrueName				=	SA.Pattern.Singleton<Achievement_script>.Instance.mAccrueName;
 		
 		for( int i = 0 ; i < 5 ; i ++ )
 		{
-			var			str1		=	StringBuilderManager.Instance.onStringBuilder( Prefs.ACCRUE_ACHIEVEMENT , str_g1[i] );
-			var			str2		=	StringBuilderManager.Instance.onStringBuilder( Prefs.ACCRUE_COMP , str_g1[i] );
-			var			str3		=	StringBuilderManager.Instance.onStringBuilder( Prefs.ACCRUE_NUMBER , str_g1[i] );
+			var			str1		=	StringBuilderManager.Instance.onStringBuilder( Prefs.ACCRUE_ACHIEVEMENT , accrueName[i] );
+			var			str2		=	StringBuilderManager.Instance.onStringBuilder( Prefs.ACCRUE_COMP , accrueName[i] );
+			var			str3		=	StringBuilderManager.Instance.onStringBuilder( Prefs.ACCRUE_NUMBER , accrueName[i] );
 
-			var			infinity3	=	SA.Pattern.Singleton<GameDataLoad>.Instance.gameData.accrue_achievement[ str1 ];
+			var			accrueCount	=	SA.Pattern.Singleton<GameDataLoad>.Instance.gameData.accrue_achievement[ str1 ];
 			var			classe		=	SA.Pattern.Singleton<GameDataLoad>.Instance.gameData.accrue_comp[ str2 ];
-			var			_n			=	SA.Pattern.Singleton<GameDataLoad>.Instance.gameData.accrue_number[ str3 ];
+			var			classeUpCount			=	SA.Pattern.Singleton<GameDataLoad>.Instance.gameData.accrue_number[ str3 ];
 
 			
-			long		_infinity3		=	0;
+			long		accrueMax		=	0;
 			float	numNow3				=	0;
 
 			// Row 4 measures the class-up count against the class-up maximum for the tier; other
 			// rows use the tier's target in column 0.
 			if( i == 4 )
 			{			
-				_infinity3								=	Strings.ACCRUE_CLASSE_UP_MAX[ classe ];
-				numNow3									=	( ( _n ) / (float)( _infinity3 ) ) * 100.0f;
+				accrueMax								=	Strings.ACCRUE_CLASSE_UP_MAX[ classe ];
+				numNow3									=	( ( classeUpCount ) / (float)( accrueMax ) ) * 100.0f;
 			}
 			else
 			{
-				_infinity3								=	Strings.ACCRUE_ACHIEVEMENT[ i , classe , 0 ];
-				numNow3									=	( ( infinity3 ) / (float)( _infinity3 ) ) * 100.0f;
+				accrueMax								=	Strings.ACCRUE_ACHIEVEMENT[ i , classe , 0 ];
+				numNow3									=	( ( accrueCount ) / (float)( accrueMax ) ) * 100.0f;
 			}
 
 			if( numNow3	< 	100)
@@ -614,11 +614,11 @@ public class Achievement_popup : BCLayer {
 
 			if ( i == 0 || i == 1  ) 
 			{			
-				var		val_Current		=	Main_script.Instance.ChangeNumberToString( infinity3 );
-				var		val_Max			=	Main_script.Instance.ChangeNumberToString( _infinity3 );
+				var		val_Current		=	Main_script.Instance.ChangeNumberToString( accrueCount );
+				var		val_Max			=	Main_script.Instance.ChangeNumberToString( accrueMax );
 				
 				
-				if( infinity3 > _infinity3)
+				if( accrueCount > accrueMax)
 				{
 					val_Current			= val_Max;
 				}
@@ -628,19 +628,19 @@ public class Achievement_popup : BCLayer {
 			}
 			else if( i == 4 )
 			{
-				var		val_Current			=	_n.ToString();
+				var		val_Current			=	classeUpCount.ToString();
 				var		val_Max				=	Strings.ACCRUE_CLASSE_UP_MAX[ classe ].ToString();
 
 				Label_persent[i].text	= StringBuilderManager.Instance.onStringBuilder( val_Current  , " / " , val_Max );
 			}
 			else
 			{
-				var		val_Current		=	infinity3.ToString();
+				var		val_Current		=	accrueCount.ToString();
 				// Here only the maximum gets thousands separators; the current value is shown raw
 				// unless clamped.
-				var		val_Max			=	_infinity3.ToString("#,##0");
+				var		val_Max			=	accrueMax.ToString("#,##0");
 				
-				if( infinity3 > _infinity3)
+				if( accrueCount > accrueMax)
 				{
 					val_Current			=	val_Max;
 				}

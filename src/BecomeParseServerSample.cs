@@ -9,10 +9,10 @@ using Parse;
 ///  Parse Server Login / Save sample
 /// </summary>
 public class BecomeParseServerSample : MonoBehaviour {
-    private bool flag       = false;
-    private int ii          = 0;
-    private int jj          = 0;
-    private string tempStr  = string.Empty;
+    private bool objectIdReceived       = false;
+    private int insertCount          = 0;
+    private int insert2Count          = 0;
+    private string receivedObjectId  = string.Empty;
 
     // Use this for initialization
     void Start () {
@@ -23,10 +23,10 @@ public class BecomeParseServerSample : MonoBehaviour {
 	void Update () {
         // Writes the id that testCallBack stored to PlayerPrefs under "objectId". The write
         // happens on the frame loop, not where the value was set.
-        if (flag) {
-            Debug.Log("flag : " + flag);
-            flag = false;
-            PlayerPrefs.SetString("objectId", tempStr);
+        if (objectIdReceived) {
+            Debug.Log("flag : " + objectIdReceived);
+            objectIdReceived = false;
+            PlayerPrefs.SetString("objectId", receivedObjectId);
         }
     }
 
@@ -93,19 +93,19 @@ public class BecomeParseServerSample : MonoBehaviour {
         GameScore lGameScore = new GameScore();
         lGameScore.name = "SamplePlayer";
         lGameScore.score = 110007;
-        ii++;
+        insertCount++;
         // score2 counts the presses. Each press overwrites the same cached row with a new count,
         // for example 1, then 2.
-        lGameScore.score2 = ii;
+        lGameScore.score2 = insertCount;
         BecomeParseServer.Instance.SaveData<GameScore>(lGameScore);
     }
     private void setData2() {
-        jj++;
+        insert2Count++;
     }
     private void testCallBack(Task task, string objectId, object obj) {
         Debug.Log("완료 : " + objectId );
-        tempStr = objectId;
-        flag = true;
+        receivedObjectId = objectId;
+        objectIdReceived = true;
     }
 
     /// <summary>

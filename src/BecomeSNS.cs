@@ -24,8 +24,8 @@ public class BecomeSNS : MonoBehaviour
     /// <summary>
     /// Static, so the login state is shared by every instance of this component.
     /// </summary>
-    private static bool IsTwitterAuntifivated = false;
-    private static bool IsFacebookAuntifivated = false;
+    private static bool IsTwitterAuthenticated = false;
+    private static bool IsFacebookAuthenticated = false;
 
     public static event Action FacebookPostFinished;
     public static event Action TwitterPostFinished;
@@ -78,7 +78,7 @@ public class BecomeSNS : MonoBehaviour
         
 
         // Unauthenticated calls only start login; the message is not kept.
-        if (!IsTwitterAuntifivated)
+        if (!IsTwitterAuthenticated)
         {
             SPTwitter.Instance.AuthenticateUser();
         }
@@ -92,7 +92,7 @@ public class BecomeSNS : MonoBehaviour
     {
         
 
-        if (!IsTwitterAuntifivated)
+        if (!IsTwitterAuthenticated)
         {
             SPTwitter.Instance.AuthenticateUser();
         }
@@ -121,7 +121,7 @@ public class BecomeSNS : MonoBehaviour
     {
       
 
-        if (!IsTwitterAuntifivated)
+        if (!IsTwitterAuthenticated)
         {
             this.twitter_Image = Image;
             this.twitter_Message = message;
@@ -138,7 +138,7 @@ public class BecomeSNS : MonoBehaviour
     public void FacebookTextSend(string link, string linkName, string linkCaption, string linkDescription, string picture)
     {
 
-        if (!IsFacebookAuntifivated)
+        if (!IsFacebookAuthenticated)
         {
             // The link fields are stored so OnFacebookAuth can resend them after login.
             SPFacebook.OnAuthCompleteAction += OnFacebookAuth;
@@ -177,7 +177,7 @@ public class BecomeSNS : MonoBehaviour
         if (SPFacebook.instance.IsLoggedIn)
         {
             // A session already logged in when the plugin starts skips the Login step.
-            IsFacebookAuntifivated = true;
+            IsFacebookAuthenticated = true;
         }
     }
 
@@ -191,7 +191,7 @@ public class BecomeSNS : MonoBehaviour
         // Uses the plugin's login state rather than res.IsSucceeded to decide whether to resend.
         if (SPFacebook.instance.IsLoggedIn)
         {
-            IsFacebookAuntifivated = true;
+            IsFacebookAuthenticated = true;
             // The flag is now true, so this call takes the sharing branch instead of logging in
             // again.
             FacebookTextSend(facebook_Link, facebook_LinkName, facebook_LinkCaption, facebook_LinkDesc, facebook_Image);
@@ -227,7 +227,7 @@ public class BecomeSNS : MonoBehaviour
 
         if (res.IsSucceeded)
         {
-            IsTwitterAuntifivated = true;
+            IsTwitterAuthenticated = true;
             // Posts the message and image stored by TwitterImageSend, because the text and
             // screenshot paths keep nothing before logging in.
             TwitterImageSend(twitter_Message, twitter_Image);

@@ -232,10 +232,10 @@ public class InGame_script : BCScene
 		ob_Bg.transform.localPosition = new Vector3(0, 250, 0);
 		ob_Bg_2.transform.localPosition = new Vector3(0, -533, 0);
 		
-        string Reinforce = Prefs.REINFORCE_LEVEL + (int)INGAME_COST.WORK2LIQU;
+        string internKey = Prefs.REINFORCE_LEVEL + (int)INGAME_COST.WORK2LIQU;
         // The intern count is slot 6's level plus one, capped at 10 to match the ten rows in
         // character_position type 0.
-        int totalNumber = GameDataLoad.Instance.gameData.reinforce_list[Reinforce] + 1;
+        int totalNumber = GameDataLoad.Instance.gameData.reinforce_list[internKey] + 1;
 		if(totalNumber > 10)totalNumber = 10;//강화 수가 10을 넘지 않게 하기 위해.
 		
 		//인턴 숫자 생성
@@ -264,8 +264,8 @@ public class InGame_script : BCScene
 
 
 
-        string reinforce = Prefs.REINFORCE_LEVEL + (int)INGAME_COST.REGULAR;
-        int workerCount = GameDataLoad.Instance.gameData.reinforce_list[reinforce];
+        string workerKey = Prefs.REINFORCE_LEVEL + (int)INGAME_COST.REGULAR;
+        int workerCount = GameDataLoad.Instance.gameData.reinforce_list[workerKey];
 
 
 		//인턴 값이 특정한 수가 넘어 가면 보상 지급  && 한번만 지급 되게 수정
@@ -273,8 +273,8 @@ public class InGame_script : BCScene
 		{
 			if(Prefs.GetBool(Prefs.ERROR_JEWEL , false) == false)
 			{
-				int number = (workerCount - 6);
-				long jewel = number*200+100;
+				int extraWorkers = (workerCount - 6);
+				long jewel = extraWorkers*200+100;
 
 				Main_script.Instance.UserDatadSave("jewel",jewel);
 				Prefs.SetBool(Prefs.ERROR_JEWEL , true);
@@ -284,7 +284,7 @@ public class InGame_script : BCScene
 			}
 
 			workerCount = 6;
-			GameDataLoad.Instance.Reinfoce_Level_Save(reinforce , workerCount);
+			GameDataLoad.Instance.Reinfoce_Level_Save(workerKey , workerCount);
 		}
 
 		//정규직 숫자 생성. 튜토리얼시엔 생성 하지 않는다.
@@ -318,22 +318,22 @@ public class InGame_script : BCScene
         }
 
 		//헬퍼 숫자 생성
-		int bCount = 0;
+		int helperCount = 0;
 
         // Only five helper slots exist. Helpers are placed by how many are bought, not by which
         // slot was bought, so buying slot 3 alone uses seat 0 and skeleton 0.
         for (int i = 0 ; i < (int)HELPER.HELPER_MAX ; i++)
         {
-            string b = Prefs.HELPER_BUY + i;
-            bool isBuy = GameDataLoad.Instance.gameData.helper_buy[b];
+            string helperBuyKey = Prefs.HELPER_BUY + i;
+            bool isBuy = GameDataLoad.Instance.gameData.helper_buy[helperBuyKey];
 
             if (isBuy)
             {
-                bCount++;
+                helperCount++;
             }
         }
 
-        for (int i = mHelperIndex; i < bCount; i++)
+        for (int i = mHelperIndex; i < helperCount; i++)
         {
             Vector3 position = character_position(2, i);
 
@@ -496,7 +496,7 @@ public class InGame_script : BCScene
 					levelUp_gold = mInGameLevelUp_gold_list[(level+1)];
                    
 				//출력할 업그레이드 가격
-				long[] a = new long[10] {   levelUp_gold.level_up_gold_1,
+				long[] classeGold = new long[10] {   levelUp_gold.level_up_gold_1,
                                             levelUp_gold.level_up_gold_2,
                                             levelUp_gold.level_up_gold_3,
                                             levelUp_gold.level_up_gold_4,
@@ -517,10 +517,10 @@ public class InGame_script : BCScene
                 }
                 else if ( mClassNumber > 0 && level == 0 && i == (int)INGAME_COST.WORK2LIQU)
                 {
-                    levelUpGold = a[mClassNumber]/2;
+                    levelUpGold = classeGold[mClassNumber]/2;
                 }
                 else
-                    levelUpGold = a[mClassNumber];
+                    levelUpGold = classeGold[mClassNumber];
 
 				// The price is cached per slot so ReinforceListIcon_Check can reuse it. That
 				// method also reuses mStudyLevel from here, so this method must run first, as it
@@ -534,8 +534,8 @@ public class InGame_script : BCScene
 				// Each study ability 0 level takes 2% off the price. With a price of 1000 and
 				// study level 5 the discount is 100, giving 900. The fractional part of the
 				// discount is dropped.
-				float a_price = (levelUpGold*((float)(mStudyLevel*2)/100));
-				long price = (levelUpGold - (long)a_price);
+				float discount = (levelUpGold*((float)(mStudyLevel*2)/100));
+				long price = (levelUpGold - (long)discount);
 
 				//금액에 따른 리스트 아이콘 구성 on off
 				if(GameDataLoad.Instance.gameData.gold < price)
@@ -613,8 +613,8 @@ public class InGame_script : BCScene
 			}
 							
 			//연수의 능력에 따른 업그레이드 가격 할인.
-			float a_price = (mClasse_LevelUpGold[i]*((float)(mStudyLevel*2)/100));
-			long price = (mClasse_LevelUpGold[i] - (long)a_price);
+			float discount = (mClasse_LevelUpGold[i]*((float)(mStudyLevel*2)/100));
+			long price = (mClasse_LevelUpGold[i] - (long)discount);
 			
 			//금액에 따른 리스트 아이콘 구성 on off
 			if(GameDataLoad.Instance.gameData.gold >= price)

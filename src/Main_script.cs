@@ -187,7 +187,6 @@ public class Main_script : BCScene {
 		BCSceneManager.Instance.Exit += Exit;
         BCSceneManager.Instance.resourceAutoUnLoad = true;
 
-        string mSystemLanguage = Application.systemLanguage.ToString();
 
         // English is the default for any language not listed. Korean uses an empty suffix.
         Strings.LANGUAGE_TYPE = (int)LANGUAGE.ENGLISH;
@@ -356,8 +355,8 @@ public class Main_script : BCScene {
 
     #region Time
     /// <summary>
-    /// compIdx indexes mSsveList directly, so it must be 0 (gold) or 1 (jewel). Event gold passes
-    /// TestGold and bypasses the gold cap.
+    /// compIdx indexes rewardName directly, so it must be 0 (gold) or 1 (jewel). Event gold passes
+    /// overGoldMax and bypasses the gold cap.
     /// </summary>
     public void TimeEventCallBack(DataServerEvent _data)
     {
@@ -365,8 +364,8 @@ public class Main_script : BCScene {
         {
             DataServerEvent.Reward reward = _data.compList[ii];
 
-            string[] mSsveList = { "gold" , "jewel" };
-            UserDatadSave(mSsveList[reward.compIdx], reward.compCnt, true);
+            string[] rewardName = { "gold" , "jewel" };
+            UserDatadSave(rewardName[reward.compIdx], reward.compCnt, true);
 
             if (reward.compIdx == 0)
             {
@@ -420,8 +419,8 @@ public class Main_script : BCScene {
     }
     public int Buff_TimeSum(int type)
     {
-        int tiem = mBuffTime_buy_Real[type] + mBuffTime_video_Real[type];
-        return tiem;
+        int time = mBuffTime_buy_Real[type] + mBuffTime_video_Real[type];
+        return time;
 	}
 
     /// <summary>
@@ -433,11 +432,11 @@ public class Main_script : BCScene {
         //버프 아이템 시간 저장 
         for (int ii = 0; ii < (int)BUFF_ITEM_TYPE.MAX; ii++)
         {
-            string buffBuuTimeKey = StringBuilderManager.Instance.onStringBuilder(Prefs.BUFF_ITEM_JEWEL_BUY_TIME, ii.ToString());
+            string buffBuyTimeKey = StringBuilderManager.Instance.onStringBuilder(Prefs.BUFF_ITEM_JEWEL_BUY_TIME, ii.ToString());
             string buffVideoTimeKey = StringBuilderManager.Instance.onStringBuilder(Prefs.BUFF_ITEM_VIDEO_TIME, ii.ToString());
             string buffVideoCoolKey = StringBuilderManager.Instance.onStringBuilder(Prefs.BUFF_ITEM_VIDEO_COOL_TIME, ii.ToString());
 
-            mBuffTime_buy[ii] = Prefs.GetInt(buffBuuTimeKey, 0);
+            mBuffTime_buy[ii] = Prefs.GetInt(buffBuyTimeKey, 0);
             mBuffTime_video[ii] = Prefs.GetInt(buffVideoTimeKey, 0);
             mVideoBuffCoolTime[ii] = Prefs.GetInt(buffVideoCoolKey, 0);
 
@@ -448,7 +447,7 @@ public class Main_script : BCScene {
                 // new window counted from now: 3600 s for a purchased buff, 600 s for a video buff
                 // or cooldown.
                 mBuffTime_buy[ii] = NowTime() + 3600 + Buff_TimeUp(3600);
-                Prefs.SetInt(buffBuuTimeKey, mBuffTime_buy[ii]);
+                Prefs.SetInt(buffBuyTimeKey, mBuffTime_buy[ii]);
             }
             if (mBuffTime_video[ii] > NowTime() + 11000)
             {
@@ -464,7 +463,7 @@ public class Main_script : BCScene {
 
             if (mBuffTime_buy[ii] < 0)
             {
-                Prefs.SetInt(buffBuuTimeKey, 0);
+                Prefs.SetInt(buffBuyTimeKey, 0);
                 mBuffTime_buy[ii] = 0;
             }
             if (mBuffTime_video[ii] < 0)
@@ -1029,12 +1028,12 @@ public class Main_script : BCScene {
     /// </summary>
     public string ChangeNumberToString(long value)
     {
-        string bluffScore = value.ToString(); //점수 
+        string numberText = value.ToString(); //점수 
         int comma = 3;
-        if (bluffScore.Length > comma)
+        if (numberText.Length > comma)
         {
-            bool mod = ((bluffScore.Length) % comma == 0) ? true : false;
-            int divid = (bluffScore.Length) / comma;
+            bool mod = ((numberText.Length) % comma == 0) ? true : false;
+            int divid = (numberText.Length) / comma;
             if (mod)
             {
                 divid--;
@@ -1042,8 +1041,8 @@ public class Main_script : BCScene {
             // Keeps the leading group plus two more digits. For 7 digits, divid = 2 and modInt = 4
             // are cut, leaving "123".
             int modInt = (divid * comma) - 2;
-            bluffScore = bluffScore.Remove(bluffScore.Length - modInt, modInt);
-            bluffScore = bluffScore.Insert(bluffScore.Length - 2, ".");
+            numberText = numberText.Remove(numberText.Length - modInt, modInt);
+            numberText = numberText.Insert(numberText.Length - 2, ".");
 
             int first = 65;
             int end = 90;
@@ -1057,18 +1056,18 @@ public class Main_script : BCScene {
                 char_start -= (end + 1) - first;
             }
 
-            StringBuilder showmeTime = new StringBuilder();
-            showmeTime.Append(bluffScore);
-            showmeTime.Append((char)(char_start));
+            StringBuilder shortNumber = new StringBuilder();
+            shortNumber.Append(numberText);
+            shortNumber.Append((char)(char_start));
 
             for (int ii = 0; ii < plus_Str; ii++)
             {
-                showmeTime.Append((char)(char_start));
+                shortNumber.Append((char)(char_start));
             }
 
 
 
-            return showmeTime.ToString();
+            return shortNumber.ToString();
 
         }
 
@@ -1124,7 +1123,7 @@ public class Main_script : BCScene {
     /// <summary>
     /// Applies a gain to saved data and always refreshes the labels, even for an unknown type.
     /// </summary>
-    public void UserDatadSave(string _type, long _data, bool TestGold = false)
+    public void UserDatadSave(string _type, long _data, bool overGoldMax = false)
     {
         if (_type == "user_level")
         {
@@ -1146,9 +1145,9 @@ public class Main_script : BCScene {
             long gold_Scores = GameDataLoad.Instance.gameData.gold + _data;
 
 
-            // Gold is credited only while below mGoldMax, in fever, or when TestGold is set. Even
+            // Gold is credited only while below mGoldMax, in fever, or when overGoldMax is set. Even
             // then, mFeverGold_Off or mPromotionAni blocks it.
-            if (GameDataLoad.Instance.mGoldMax > GameDataLoad.Instance.gameData.gold || mFever || TestGold)
+            if (GameDataLoad.Instance.mGoldMax > GameDataLoad.Instance.gameData.gold || mFever || overGoldMax)
             {
                 if (!mFeverGold_Off && !mPromotionAni)
                 {
@@ -1396,7 +1395,7 @@ public class Main_script : BCScene {
         GameObject ment_Label = sp_classeUp_ment_box.transform.FindChild("Label").gameObject;
         ment_Label.GetComponent<UILabel>().text = ment2;
 
-        string mSceneName = BCSceneManager.Instance.SceneName();
+        string sceneName = BCSceneManager.Instance.SceneName();
         // The particle plays only in the game scene, and it is stopped on every other path.
         if (classeComp == (int)HONOR.MAX)
         {
@@ -1404,7 +1403,7 @@ public class Main_script : BCScene {
             {
                 return false;
             }
-            if (mSceneName.Contains("InGameScene"))
+            if (sceneName.Contains("InGameScene"))
             {
                 mParticleClasseUpGauge.gameObject.SetActive(true);
                 mParticleClasseUpGauge.Play();
@@ -1507,8 +1506,8 @@ public class Main_script : BCScene {
                 NextUserLevelUpGold();
 
         
-                string mSceneName = BCSceneManager.Instance.SceneName();
-                if (mSceneName.Contains("InGameScene"))
+                string sceneName = BCSceneManager.Instance.SceneName();
+                if (sceneName.Contains("InGameScene"))
                 {
                     InGame_script.Instance.UserLevelUpAnimation();
                 }
@@ -1562,10 +1561,10 @@ public class Main_script : BCScene {
         }
 
 
-        string equipmentWaerKey = StringBuilderManager.Instance.onStringBuilder(Prefs.EQUIPMENT_BUY, ((int)Equipment.ANKLET).ToString());
-        bool equipmentWear = GameDataLoad.Instance.gameData.equipment_buy[equipmentWaerKey];
+        string equipmentBuyKey = StringBuilderManager.Instance.onStringBuilder(Prefs.EQUIPMENT_BUY, ((int)Equipment.ANKLET).ToString());
+        bool equipmentBuy = GameDataLoad.Instance.gameData.equipment_buy[equipmentBuyKey];
 
-        if (equipmentWear)
+        if (equipmentBuy)
         {
             one_Gold += one_Gold / 2;
         }
@@ -1705,7 +1704,7 @@ public class Main_script : BCScene {
         else if (mVideo_Comp_type == "gold")
         {
 
-            // The gold video pays 100 taps at the current bonus income. TestGold lets it through
+            // The gold video pays 100 taps at the current bonus income. overGoldMax lets it through
             // the gold cap.
             long gold = oneGold_Plus();
             UserDatadSave("gold", gold * 100, true);
@@ -1854,10 +1853,10 @@ public class Main_script : BCScene {
     public void TutorialProgress(int nextIndex)
     {
         mTutorial_Next_Index = nextIndex;
-        string testStr =  Language.TUTORIAL_MENT[Strings.LANGUAGE_TYPE, nextIndex];
+        string tutorialMent =  Language.TUTORIAL_MENT[Strings.LANGUAGE_TYPE, nextIndex];
         // A step text containing "end" finishes the tutorial and saves the flag off before
         // anything else runs.
-        if (testStr.Contains("end"))
+        if (tutorialMent.Contains("end"))
         {
             mTutorial_Fever = true;
             InGame_script.Instance.characterSetting(false);
@@ -1867,7 +1866,7 @@ public class Main_script : BCScene {
             return;
         }
         // Empty text hides the box but still places the finger.
-        if (testStr.Length == 0)
+        if (tutorialMent.Length == 0)
         {
             if (ob_tutorial_box.transform.localScale.x == 1)
             {
@@ -2034,8 +2033,8 @@ public class Main_script : BCScene {
     {
         long oneGold = oneGold_Plus();
         int[] next_Rest_Time_Reinforce_Level = { 13, 13, 12, 12, 12, 11, 11, 11, 10, 10, 10, 9, 9, 9, 8, 8, 8, 7, 7, 7 };
-        string equipmentWaerKey = StringBuilderManager.Instance.onStringBuilder(Prefs.EQUIPMENT_BUY, ((int)Equipment.PET).ToString());
-        bool equipmentWear = GameDataLoad.Instance.gameData.equipment_buy[equipmentWaerKey];
+        string equipmentBuyKey = StringBuilderManager.Instance.onStringBuilder(Prefs.EQUIPMENT_BUY, ((int)Equipment.PET).ToString());
+        bool equipmentBuy = GameDataLoad.Instance.gameData.equipment_buy[equipmentBuyKey];
 
         string reinforceKey1 = StringBuilderManager.Instance.onStringBuilder(Prefs.REINFORCE_LEVEL, ((int)REINFORCE.WORK_SPEED).ToString());
         int restLevel = GameDataLoad.Instance.gameData.reinforce_list[reinforceKey1];
@@ -2049,16 +2048,16 @@ public class Main_script : BCScene {
         string mRastTime = Prefs.GetString(Prefs.RAST_TIME, string.Empty);
         if (mRastTime.Length != 0)
         {
-            float requirtTime = 0;
-            if (equipmentWear)
+            float cycleTime = 0;
+            if (equipmentBuy)
             {
                 // restLevel indexes a 20-entry table, so the reinforce level must stay in 0..19.
                 // The pet shortens each cycle by one second.
-                requirtTime = next_Rest_Time_Reinforce_Level[restLevel] - 1;
+                cycleTime = next_Rest_Time_Reinforce_Level[restLevel] - 1;
             }
             else
             {
-                requirtTime = next_Rest_Time_Reinforce_Level[restLevel];
+                cycleTime = next_Rest_Time_Reinforce_Level[restLevel];
             }
 
             DateTime startTime = DateTime.Parse(mRastTime);
@@ -2066,39 +2065,39 @@ public class Main_script : BCScene {
             int time = (int)deltaTime.TotalSeconds;
 
             //휴식주기
-            float scroeTime = time / requirtTime;
+            float cycleCount = time / cycleTime;
 
             int plusLevel = reinforceLevel2 + reinforceLevel3;
 
             // The cast drops the partial cycle, so less than one cycle away pays nothing.
-            int finalGold = plusLevel * (int)scroeTime;
-            long reslt = oneGold * finalGold;
+            int tapCount = plusLevel * (int)cycleCount;
+            long payGold = oneGold * tapCount;
 
             // The payout is trimmed so gold ends exactly at mGoldMax, and it is zero if gold is
             // already at or above the cap.
-            if (GameDataLoad.Instance.mGoldMax < GameDataLoad.Instance.gameData.gold + reslt)
+            if (GameDataLoad.Instance.mGoldMax < GameDataLoad.Instance.gameData.gold + payGold)
             {
                 
 
                 if (GameDataLoad.Instance.gameData.gold < GameDataLoad.Instance.mGoldMax)
                 {
-                    reslt = GameDataLoad.Instance.mGoldMax - GameDataLoad.Instance.gameData.gold;
+                    payGold = GameDataLoad.Instance.mGoldMax - GameDataLoad.Instance.gameData.gold;
                 }
                 else
                 {
                     //current bank 골드값이 mGoldMax를 넘은경우. 
-					reslt = 0;
+					payGold = 0;
                 }
 
             }
 
             // Time spent in an offerwall, video ad or store review also pauses the app. These
             // flags keep that time from being paid as rest gold.
-            if (reslt > 0 && !mOfferwall && !mVideoAd && !mReview)
+            if (payGold > 0 && !mOfferwall && !mVideoAd && !mReview)
             {
-                UserDatadSave("gold", reslt, false);
+                UserDatadSave("gold", payGold, false);
 				GameObject popup = Prefab_script.Instance.prefab_rest_gold_popup;
-				popupSetting(popup).GetComponent<Rest_gold_popup>().PopupSetting(reslt);
+				popupSetting(popup).GetComponent<Rest_gold_popup>().PopupSetting(payGold);
             }
             // RAST_TIME is reset to now, so the same span is never paid twice.
             string nowTime = TimeManager.Instance.Now.ToString();
@@ -2221,16 +2220,16 @@ public class Main_script : BCScene {
     /// Grants the purchased goods, reports revenue to Adjust, and refreshes the UI one second
     /// later.
     /// </summary>
-    public void InAppSuccess(BecomeInappManager.Product list)
+    public void InAppSuccess(BecomeInappManager.Product product)
     {
-        string productId = list.product_id;
-        int productcost = list.product_cost;
+        string productId = product.product_id;
+        int productcost = product.product_cost;
 
         string analyticsEvent = "";
         Debug.Log("productId:" + productId);
         bool shopPopup = false;
         GameObject sp_bg = Instance.ob_popup.transform.FindChild("sp_bg").gameObject;
-        GameObject obShopMain = null, Premium_script = null, Helper_script = null;
+        GameObject obShopMain = null, ob_premium = null, ob_helper = null;
         // Finds an open shop popup, so its package and helper lists can be refreshed after the
         // grant.
         for (int ii = 0; ii < sp_bg.transform.childCount; ii++)
@@ -2240,8 +2239,8 @@ public class Main_script : BCScene {
             {
                 shopPopup = true;
                 GameObject obShopScript = obShopMain.transform.FindChild("shop_script").gameObject;
-                Premium_script = obShopScript.transform.GetChild(0).gameObject;
-                Helper_script = obShopScript.transform.GetChild(1).gameObject;
+                ob_premium = obShopScript.transform.GetChild(0).gameObject;
+                ob_helper = obShopScript.transform.GetChild(1).gameObject;
             }
         }
 
@@ -2289,38 +2288,38 @@ public class Main_script : BCScene {
         }
         else if (productId.Contains("tierglobal_helper"))
         {
-            int plus_Gold = 0;
+            int helperIndex = 0;
             if (productId.Equals("tierglobal_helper5000"))
             {
-                plus_Gold = 0;
+                helperIndex = 0;
                 analyticsEvent ="3bo4rq";
             }
             else if (productId.Equals("tierglobal_helper10000"))
             {
-                plus_Gold = 1;
+                helperIndex = 1;
                 analyticsEvent ="975u5b";
             }
             else if (productId.Equals("tierglobal_helper30000"))
             {
-                plus_Gold = 2;
+                helperIndex = 2;
                 analyticsEvent ="om2tv2";
             }
             else if (productId.Equals("tierglobal_helper50000"))
             {
-                plus_Gold = 3;
+                helperIndex = 3;
                 analyticsEvent ="dzv3dk";
             }
             else if (productId.Equals("tierglobal_helper100000"))
             {
-                plus_Gold = 4;
+                helperIndex = 4;
                 analyticsEvent ="wpg4sb";
             }
 
 
-            long gold = Strings.HELPER_PACKAGE_JEWEL[plus_Gold];
+            long jewel = Strings.HELPER_PACKAGE_JEWEL[helperIndex];
 
-			GameDataLoad.Instance.Helper_Save(plus_Gold, true);
-			Instance.UserDatadSave("jewel", gold);
+			GameDataLoad.Instance.Helper_Save(helperIndex, true);
+			Instance.UserDatadSave("jewel", jewel);
             Instance.TostMessage(Language.TRANSLATION_MENT[Strings.LANGUAGE_TYPE, 1]);
 
         }
@@ -2397,9 +2396,9 @@ public class Main_script : BCScene {
         AdjustEvent _adjustEvent = new AdjustEvent(analyticsEvent);
 		_adjustEvent.setRevenue(productcost,"KRW");
 		Adjust.trackEvent (_adjustEvent);
-		StartCoroutine(InAppSuccessDelay(productId, shopPopup, Premium_script, Helper_script));
+		StartCoroutine(InAppSuccessDelay(productId, shopPopup, ob_premium, ob_helper));
     }
-    IEnumerator InAppSuccessDelay(string productId, bool shopPopup, GameObject Premium_script, GameObject Helper_script)
+    IEnumerator InAppSuccessDelay(string productId, bool shopPopup, GameObject ob_premium, GameObject ob_helper)
     {
         yield return new WaitForSeconds(1f);
         if (productId.Contains("tierglobal_helper"))
@@ -2412,10 +2411,10 @@ public class Main_script : BCScene {
             }
             if (shopPopup)
             {
-                // Premium_script and Helper_script are set only when a shop popup was found, which
+                // ob_premium and ob_helper are set only when a shop popup was found, which
                 // shopPopup guards.
-                Premium_script.GetComponent<Premium_script>().PackageListSetting();
-                Helper_script.GetComponent<Helper_script>().helperSetting();
+                ob_premium.GetComponent<Premium_script>().PackageListSetting();
+                ob_helper.GetComponent<Helper_script>().helperSetting();
             }
         }
         else if (productId.Contains("tierglobal_pak"))
@@ -2427,7 +2426,7 @@ public class Main_script : BCScene {
             }
             if (shopPopup)
             {
-                Premium_script.GetComponent<Premium_script>().PackageListSetting();
+                ob_premium.GetComponent<Premium_script>().PackageListSetting();
             }
         }
         else if (productId.Contains("tierglobal_p"))
@@ -2459,7 +2458,7 @@ public class Main_script : BCScene {
             }
             if (shopPopup)
             {
-                Premium_script.GetComponent<Premium_script>().PackageListSetting();
+                ob_premium.GetComponent<Premium_script>().PackageListSetting();
             }
         }
         GameDataLoad.Instance.DataSeverSave();
@@ -2486,8 +2485,8 @@ public class Main_script : BCScene {
         else if (_itemName.Contains("조력자"))
         {
 
-            string[] eventHepper = { "6ev7h7", "j8emc3", "5m40q6", "gt6ngb", "ne5yol" };
-            analyticsEvent = eventHepper[type];
+            string[] helperItem = { "6ev7h7", "j8emc3", "5m40q6", "gt6ngb", "ne5yol" };
+            analyticsEvent = helperItem[type];
         }
         else if (_itemName.Contains("버프"))
         {
@@ -2506,8 +2505,8 @@ public class Main_script : BCScene {
         }
         else if (_itemName.Contains("정규직"))
         {
-            string[] goldItem = { "", "", "", "", "", ""};
-            analyticsEvent = goldItem[type];
+            string[] regularItem = { "", "", "", "", "", ""};
+            analyticsEvent = regularItem[type];
         }
         AdjustEvent _adjustEvent = new AdjustEvent(analyticsEvent);
 		Adjust.trackEvent (_adjustEvent);

@@ -93,16 +93,16 @@ public class Prefs
 
   public static byte[] Encrypt(byte[] bytesToBeEncrypted)
   {
-      using (RijndaelManaged txDesc = new RijndaelManaged())
+      using (RijndaelManaged rijndael = new RijndaelManaged())
       {
-          txDesc.KeySize = keySize;
-          txDesc.BlockSize = blockSize;
-          txDesc.Key = _keys;
-          txDesc.IV = _iv;
-          txDesc.Mode = CipherMode.CBC;
-          txDesc.Padding = PaddingMode.PKCS7;
+          rijndael.KeySize = keySize;
+          rijndael.BlockSize = blockSize;
+          rijndael.Key = _keys;
+          rijndael.IV = _iv;
+          rijndael.Mode = CipherMode.CBC;
+          rijndael.Padding = PaddingMode.PKCS7;
 
-          using (ICryptoTransform trans = txDesc.CreateEncryptor())
+          using (ICryptoTransform trans = rijndael.CreateEncryptor())
           {
               return trans.TransformFinalBlock(bytesToBeEncrypted, 0, bytesToBeEncrypted.Length);
           }
@@ -111,16 +111,16 @@ public class Prefs
 
   public static byte[] Decrypt(byte[] bytesToBeDecrypted)
   {
-      using (RijndaelManaged txDesc = new RijndaelManaged())
+      using (RijndaelManaged rijndael = new RijndaelManaged())
       {
-          txDesc.KeySize = keySize;
-          txDesc.BlockSize = blockSize;
-          txDesc.Key = _keys;
-          txDesc.IV = _iv;
-          txDesc.Mode = CipherMode.CBC;
-          txDesc.Padding = PaddingMode.PKCS7;
+          rijndael.KeySize = keySize;
+          rijndael.BlockSize = blockSize;
+          rijndael.Key = _keys;
+          rijndael.IV = _iv;
+          rijndael.Mode = CipherMode.CBC;
+          rijndael.Padding = PaddingMode.PKCS7;
 
-          using (ICryptoTransform trans = txDesc.CreateDecryptor())
+          using (ICryptoTransform trans = rijndael.CreateDecryptor())
           {
               return trans.TransformFinalBlock(bytesToBeDecrypted, 0, bytesToBeDecrypted.Length);
           }
@@ -215,14 +215,14 @@ public class Prefs
   public static void SetMinusGold(string key, int minusGold)
   {
       long beforeSetMinusGold = GetLong(key, 0);
-      long newPlusGold = beforeSetMinusGold - minusGold;
+      long newMinusGold = beforeSetMinusGold - minusGold;
 
-      if (newPlusGold < 0)
+      if (newMinusGold < 0)
       {
-          newPlusGold = 0;
+          newMinusGold = 0;
       }
 
-      SetSecurityValue(key, newPlusGold + "");
+      SetSecurityValue(key, newMinusGold + "");
   }
 
   public static void SetBool(string key, bool value)

@@ -102,8 +102,8 @@ public class Property_script : BCScene {
 			string _key = StringBuilderManager.Instance.onStringBuilder (Prefs.PROPERTY_BUY_COMP, i.ToString (), "5");
 			// The dictionary indexer throws if the key is absent, so every key built here must
 			// already exist in property_buy_comp.
-			bool gameBool = SA.Pattern.Singleton<GameDataLoad>.Instance.gameData.property_buy_comp [_key];
-			if (gameBool) {
+			bool bought = SA.Pattern.Singleton<GameDataLoad>.Instance.gameData.property_buy_comp [_key];
+			if (bought) {
 				maxIndex = i + 1;
 			}
 		}
@@ -121,8 +121,8 @@ public class Property_script : BCScene {
 		// Same two-class window as the car setting, read from the plane purchase flags.
 		for (int i = mClassNumber - 1; i < mClassNumber + 1; i ++) {
 			string _key = StringBuilderManager.Instance.onStringBuilder (Prefs.PROPERTY_BUY_COMP, i.ToString (), "7");
-			bool gameBool = SA.Pattern.Singleton<GameDataLoad>.Instance.gameData.property_buy_comp [_key];
-			if (gameBool) {
+			bool bought = SA.Pattern.Singleton<GameDataLoad>.Instance.gameData.property_buy_comp [_key];
+			if (bought) {
 				maxIndex = i + 1;
 			}
 		}
@@ -143,9 +143,9 @@ public class Property_script : BCScene {
 		for (int i = mClassNumber -1; i < mClassNumber + 1; i ++) {
 			for (int j = 0; j < (int)HONOR.MAX; j ++) {
 				string _key = StringBuilderManager.Instance.onStringBuilder (Prefs.PROPERTY_BUY_COMP, i.ToString(), j.ToString());
-				bool gameBool = SA.Pattern.Singleton<GameDataLoad>.Instance.gameData.property_buy_comp [_key];
+				bool bought = SA.Pattern.Singleton<GameDataLoad>.Instance.gameData.property_buy_comp [_key];
 
-				if (gameBool) {
+				if (bought) {
 					if (j == 0 || j == 1 || j == 3 || j == 4 ) {
 						HomeProperty (i, j);
 					} else if(j == 2) {
@@ -301,8 +301,8 @@ public class Property_script : BCScene {
 			// The discount is study ability "1" level × 2 percent. Casting to long drops the
 			// fraction. Example: price 1234 at level 1 gives 2% = 24.68, so 24 comes off and the
 			// price is 1210.
-			float Dicount = basicGold * (((float)discountSelect * 2) / 100 );
-			long _buygold = basicGold - (long) Dicount ;
+			float discount = basicGold * (((float)discountSelect * 2) / 100 );
+			long _buygold = basicGold - (long) discount ;
 			btn.transform.GetComponent<prefab_property_buy_script> ().ListSetting (this, propertyName, i, _buygold);
 		}
 	}
@@ -317,8 +317,8 @@ public class Property_script : BCScene {
 			prefab_property_buy_script btnScript = btn.transform.GetComponent<prefab_property_buy_script> ();
 
 			long basicGold = SA.Pattern.Singleton<xmlData_script> .Instance.propertyBuyGold_Data (i);
-			float Dicount = basicGold * (((float)discountSelect * 2) / 100 );
-			long _buygold = basicGold - (long) Dicount ;
+			float discount = basicGold * (((float)discountSelect * 2) / 100 );
+			long _buygold = basicGold - (long) discount ;
 
 			// The icon is on when gold covers the discounted price, or when this item is already
 			// bought in the current class.
@@ -326,8 +326,8 @@ public class Property_script : BCScene {
 				btnScript.PropertyIconOnOff (true);
 			} else {
 				string key = StringBuilderManager.Instance.onStringBuilder (Prefs.PROPERTY_BUY_COMP, mClassNumber.ToString (), i.ToString ());
-				bool Comp = SA.Pattern.Singleton<GameDataLoad> .Instance.gameData.property_buy_comp [key];
-				if (Comp) {
+				bool bought = SA.Pattern.Singleton<GameDataLoad> .Instance.gameData.property_buy_comp [key];
+				if (bought) {
 					btnScript.PropertyIconOnOff (true);
 				} else {
 					btnScript.PropertyIconOnOff (false);
@@ -379,13 +379,13 @@ public class Property_script : BCScene {
 	public void propertyBuy (int _buyIndex, long _buyGold, bool _jewelBuy = false) {
 		// The purchase is recorded only when both BuyCallBack calls return true. The gold-lack
 		// message appears only when the first call fails.
-		bool goldLack = Main_script.Instance.BuyCallBack (_buyGold, _jewelBuy);
+		bool enoughMoney = Main_script.Instance.BuyCallBack (_buyGold, _jewelBuy);
 
-		if (goldLack) {
+		if (enoughMoney) {
 			//구매했을 때 돈 차감 처리
-			bool jewelLack = Main_script.Instance.BuyCallBack (_buyGold, _jewelBuy, true);
+			bool paid = Main_script.Instance.BuyCallBack (_buyGold, _jewelBuy, true);
 
-			if (jewelLack) {
+			if (paid) {
 				//구매했을 때 구매한 항목 처리
 				int classeNumber = SA.Pattern.Singleton<GameDataLoad> .Instance.gameData.class_Level;
 				// The key uses the saved class level read now, not the mClassNumber cached in
@@ -450,8 +450,8 @@ public class Property_script : BCScene {
 		if (mClassNumber == 9) {
 			for (int i = 0; i < (int)HONOR.MAX ; i ++) {
 				string key = StringBuilderManager.Instance.onStringBuilder (Prefs.PROPERTY_BUY_COMP, "9", i.ToString ());
-				bool Comp = SA.Pattern.Singleton<GameDataLoad> .Instance.gameData.property_buy_comp [key];
-				if (Comp) {
+				bool bought = SA.Pattern.Singleton<GameDataLoad> .Instance.gameData.property_buy_comp [key];
+				if (bought) {
 					PropertyBuyCount ++;
 				}
 			}

@@ -42,9 +42,9 @@ public class StringBuilderManager : MonoBehaviour
     /// </summary>
     public string onStringBuilder(string text_1, string text_2)
     {
-        StringBuilder stringBuilder1 = new StringBuilder();
-        stringBuilder1.AppendFormat("{0}{1}", text_1, text_2);
-        return stringBuilder1.ToString();
+        StringBuilder stringBuilder = new StringBuilder();
+        stringBuilder.AppendFormat("{0}{1}", text_1, text_2);
+        return stringBuilder.ToString();
     }
 
     /// <summary>
@@ -52,9 +52,9 @@ public class StringBuilderManager : MonoBehaviour
     /// </summary>
     public string onStringBuilder(string text_1, string text_2, string text_3)
     {
-        StringBuilder stringBuilder2 = new StringBuilder();
-        stringBuilder2.AppendFormat("{0}{1}{2}", text_1, text_2, text_3);
-        return stringBuilder2.ToString();
+        StringBuilder stringBuilder = new StringBuilder();
+        stringBuilder.AppendFormat("{0}{1}{2}", text_1, text_2, text_3);
+        return stringBuilder.ToString();
     }
 
     /// <summary>
@@ -62,9 +62,9 @@ public class StringBuilderManager : MonoBehaviour
     /// </summary>
     public string onStringBuilder(string text_1, string text_2, string text_3, string text_4)
     {
-        StringBuilder stringBuilder3 = new StringBuilder();
-        stringBuilder3.AppendFormat("{0}{1}{2}{3}", text_1, text_2, text_3, text_4);
-        return stringBuilder3.ToString();
+        StringBuilder stringBuilder = new StringBuilder();
+        stringBuilder.AppendFormat("{0}{1}{2}{3}", text_1, text_2, text_3, text_4);
+        return stringBuilder.ToString();
     }
 
     /// <summary>
@@ -72,43 +72,43 @@ public class StringBuilderManager : MonoBehaviour
     /// </summary>
     public string onStringBuilder(string text_1, string text_2, string text_3, string text_4, string text_5)
     {
-        StringBuilder stringBuilder4 = new StringBuilder();
-        stringBuilder4.AppendFormat("{0}{1}{2}{3}{4}", text_1, text_2, text_3, text_4, text_5);
-        return stringBuilder4.ToString();
+        StringBuilder stringBuilder = new StringBuilder();
+        stringBuilder.AppendFormat("{0}{1}{2}{3}{4}", text_1, text_2, text_3, text_4, text_5);
+        return stringBuilder.ToString();
     }
 
     public string onStringBuilder(string text_1, string text_2, string text_3, string text_4, string text_5, string text_6)
     {
-        StringBuilder stringBuilder5 = new StringBuilder();
-        stringBuilder5.AppendFormat("{0}{1}{2}{3}{4}{5}", text_1, text_2, text_3, text_4, text_5, text_6);
-        return stringBuilder5.ToString();
+        StringBuilder stringBuilder = new StringBuilder();
+        stringBuilder.AppendFormat("{0}{1}{2}{3}{4}{5}", text_1, text_2, text_3, text_4, text_5, text_6);
+        return stringBuilder.ToString();
     }
 
     public string onStringBuilder(string text_1, string text_2, string text_3, string text_4, string text_5, string text_6, string text_7)
     {
-        StringBuilder stringBuilder6 = new StringBuilder();
-        stringBuilder6.AppendFormat("{0}{1}{2}{3}{4}{5}{6}", text_1, text_2, text_3, text_4, text_5, text_6, text_7);
-        return stringBuilder6.ToString();
+        StringBuilder stringBuilder = new StringBuilder();
+        stringBuilder.AppendFormat("{0}{1}{2}{3}{4}{5}{6}", text_1, text_2, text_3, text_4, text_5, text_6, text_7);
+        return stringBuilder.ToString();
     }
 
     public string onStringBuilder(string text_1, string text_2, string text_3, string text_4, string text_5, string text_6, string text_7, string text_8)
     {
-        StringBuilder stringBuilder7 = new StringBuilder();
-        stringBuilder7.AppendFormat("{0}{1}{2}{3}{4}{5}{6}{7}", text_1, text_2, text_3, text_4, text_5, text_6, text_7, text_8);
-        return stringBuilder7.ToString();
+        StringBuilder stringBuilder = new StringBuilder();
+        stringBuilder.AppendFormat("{0}{1}{2}{3}{4}{5}{6}{7}", text_1, text_2, text_3, text_4, text_5, text_6, text_7, text_8);
+        return stringBuilder.ToString();
     }
 
     public string onStringBuilder(string text_1, string text_2, string text_3, string text_4, string text_5, string text_6, string text_7, string text_8, string text_9)
     {
-        StringBuilder stringBuilder8 = new StringBuilder();
-        stringBuilder8.AppendFormat("{0}{1}{2}{3}{4}{5}{6}{7}{8}", text_1, text_2, text_3, text_4, text_5, text_6, text_7, text_8, text_9);
-        return stringBuilder8.ToString();
+        StringBuilder stringBuilder = new StringBuilder();
+        stringBuilder.AppendFormat("{0}{1}{2}{3}{4}{5}{6}{7}{8}", text_1, text_2, text_3, text_4, text_5, text_6, text_7, text_8, text_9);
+        return stringBuilder.ToString();
     }
 
     public string onStringBuilder(string text_1, string text_2, string text_3, string text_4, string text_5, string text_6, string text_7, string text_8, string text_9, string text_10)
     {
-        StringBuilder stringBuilder9 = new StringBuilder();
-        stringBuilder9.AppendFormat("{0}{1}{2}{3}{4}{5}{6}{7}{8}{9}", text_1, text_2, text_3, text_4, text_5, text_6, text_7, text_8, text_9, text_10);
-        return stringBuilder9.ToString();
+        StringBuilder stringBuilder = new StringBuilder();
+        stringBuilder.AppendFormat("{0}{1}{2}{3}{4}{5}{6}{7}{8}{9}", text_1, text_2, text_3, text_4, text_5, text_6, text_7, text_8, text_9, text_10);
+        return stringBuilder.ToString();
     }
 }

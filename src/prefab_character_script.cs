@@ -119,12 +119,12 @@ public class prefab_character_script : MonoBehaviour
             // The time scale is set before CharacterCheck because the "_animation" name does not
             // change the time scale there.
             spine_character.state.TimeScale = 2.5f;
-            string str = StringBuilderManager.Instance.onStringBuilder(mAniNumber.ToString(), "_animation");
-            CharacterCheck(str);
+            string feverAnimation = StringBuilderManager.Instance.onStringBuilder(mAniNumber.ToString(), "_animation");
+            CharacterCheck(feverAnimation);
 
             if (mAnimationName.Contains("0_money"))
             {
-                mAnimationName = str;
+                mAnimationName = feverAnimation;
             }
 
             ob_money[0].SetActive(false);
@@ -132,20 +132,20 @@ public class prefab_character_script : MonoBehaviour
 
             ob_fever_gold.SetActive(true);
 
-            GameObject sp_gold_0 = ob_fever_gold.transform.FindChild("sp_gold_1").gameObject;
-            GameObject sp_gold_1 = ob_fever_gold.transform.FindChild("sp_gold_2").gameObject;
+            GameObject sp_gold_1 = ob_fever_gold.transform.FindChild("sp_gold_1").gameObject;
+            GameObject sp_gold_2 = ob_fever_gold.transform.FindChild("sp_gold_2").gameObject;
 
-            string Prefs_Equipment_Pannel = StringBuilderManager.Instance.onStringBuilder(Prefs.EQUIPMENT_BUY, ((int)Equipment.JACKET).ToString());
-            bool equipmentItem = GameDataLoad.Instance.gameData.equipment_buy[Prefs_Equipment_Pannel];
+            string equipmentKey = StringBuilderManager.Instance.onStringBuilder(Prefs.EQUIPMENT_BUY, ((int)Equipment.JACKET).ToString());
+            bool equipmentItem = GameDataLoad.Instance.gameData.equipment_buy[equipmentKey];
 
             if (equipmentItem)
             {
-                sp_gold_0.SetActive(true);
                 sp_gold_1.SetActive(true);
+                sp_gold_2.SetActive(true);
             }
             else
             {
-                sp_gold_0.SetActive(true);
+                sp_gold_1.SetActive(true);
             }
 
             mFeverLabel = StartCoroutine(Fever_LabelGoldAniStart());
@@ -224,8 +224,8 @@ public class prefab_character_script : MonoBehaviour
 
     public void characterSetting(int _characterNumber, bool _particle = false)
     {
-        string Prefs_Equipment_Pannel = StringBuilderManager.Instance.onStringBuilder(Prefs.EQUIPMENT_BUY, ((int)Equipment.SHOES).ToString());
-        mFever_gold_x2 = GameDataLoad.Instance.gameData.equipment_buy[Prefs_Equipment_Pannel];
+        string equipmentKey = StringBuilderManager.Instance.onStringBuilder(Prefs.EQUIPMENT_BUY, ((int)Equipment.SHOES).ToString());
+        mFever_gold_x2 = GameDataLoad.Instance.gameData.equipment_buy[equipmentKey];
 
         for (int i = 0; i < 2; i++)
         {
@@ -233,9 +233,9 @@ public class prefab_character_script : MonoBehaviour
             ob_money.transform.FindChild("sp_gold").gameObject.GetComponent<Animator>().Stop();
             ob_money.transform.FindChild("sp_jewel_box").gameObject.GetComponent<Animator>().Stop();
             ob_money.transform.FindChild("sp_jewel").gameObject.GetComponent<Animator>().Stop();
-            GameObject plus_0 = ob_money.transform.FindChild("Label_plus").gameObject;
+            GameObject Label_plus = ob_money.transform.FindChild("Label_plus").gameObject;
 
-            plus_0.GetComponent<Animator>().Stop();
+            Label_plus.GetComponent<Animator>().Stop();
             // Characters 0, 2, 7, 8 and 9 are drawn facing the other way. mRotationY records this
             // for the label placements used elsewhere.
             switch (_characterNumber)
@@ -246,11 +246,11 @@ public class prefab_character_script : MonoBehaviour
                 case 7:
                 case 0:
                     mRotationY = -180;
-                    plus_0.transform.localRotation = Quaternion.Euler(0, -180, 0);
+                    Label_plus.transform.localRotation = Quaternion.Euler(0, -180, 0);
                     break;
                 default:
                     mRotationY = 0;
-                    plus_0.transform.localRotation = Quaternion.Euler(0, 0, 0);
+                    Label_plus.transform.localRotation = Quaternion.Euler(0, 0, 0);
                     break;
             }
         }
@@ -455,8 +455,8 @@ public class prefab_character_script : MonoBehaviour
             Main_script.Instance.NextTutorial();
         }
 
-        string Prefs_Equipment_Pannel = StringBuilderManager.Instance.onStringBuilder(Prefs.EQUIPMENT_BUY, ((int)Equipment.JACKET).ToString());
-        bool equipmentItem = GameDataLoad.Instance.gameData.equipment_buy[Prefs_Equipment_Pannel];
+        string equipmentKey = StringBuilderManager.Instance.onStringBuilder(Prefs.EQUIPMENT_BUY, ((int)Equipment.JACKET).ToString());
+        bool equipmentItem = GameDataLoad.Instance.gameData.equipment_buy[equipmentKey];
 
         // The equipment decides whether one or two gold piles appear. GoldAcquisition and the
         // fever amount reuse mGoldIndex, so both must see the same value.
@@ -481,8 +481,8 @@ public class prefab_character_script : MonoBehaviour
     {
         Main_script.Instance.SoundPlay((int)Sound_index.POP_1, "se_7");
 
-        string Prefs_Equipment_Pannel = StringBuilderManager.Instance.onStringBuilder(Prefs.EQUIPMENT_BUY, ((int)Equipment.PANTS).ToString());
-        bool equipmentItem = GameDataLoad.Instance.gameData.equipment_buy[Prefs_Equipment_Pannel];
+        string equipmentKey = StringBuilderManager.Instance.onStringBuilder(Prefs.EQUIPMENT_BUY, ((int)Equipment.PANTS).ToString());
+        bool equipmentItem = GameDataLoad.Instance.gameData.equipment_buy[equipmentKey];
 
         if (equipmentItem)
         {
@@ -559,8 +559,8 @@ public class prefab_character_script : MonoBehaviour
             sp_gold.SetActive(false);
         }
 
-        GameObject mon = this.ob_money[0];
-        GameObject plus = mon.transform.FindChild("Label_plus").gameObject;
+        GameObject firstMoney = this.ob_money[0];
+        GameObject plus = firstMoney.transform.FindChild("Label_plus").gameObject;
         long plusGold = 0;
 
         // During tutorial step 2, the pickup pays exactly the gold cap and records no
@@ -634,8 +634,8 @@ public class prefab_character_script : MonoBehaviour
         }
         else if (type == "jewel")
         {
-            string Prefs_Equipment_Pannel = StringBuilderManager.Instance.onStringBuilder(Prefs.EQUIPMENT_BUY, ((int)Equipment.BELT).ToString());
-            bool equipmentItem = GameDataLoad.Instance.gameData.equipment_buy[Prefs_Equipment_Pannel];
+            string equipmentKey = StringBuilderManager.Instance.onStringBuilder(Prefs.EQUIPMENT_BUY, ((int)Equipment.BELT).ToString());
+            bool equipmentItem = GameDataLoad.Instance.gameData.equipment_buy[equipmentKey];
 
             if (equipmentItem)
             {
@@ -697,9 +697,9 @@ public class prefab_character_script : MonoBehaviour
     {
         // Each call instantiates a new particle under the given parent at a local offset; this
         // method does not destroy it.
-        ParticleSystem obj = (ParticleSystem)UnityEngine.Object.Instantiate(_particle);
-        obj.transform.parent = _parent.transform;
-        obj.transform.localPosition = position;
+        ParticleSystem particle = (ParticleSystem)UnityEngine.Object.Instantiate(_particle);
+        particle.transform.parent = _parent.transform;
+        particle.transform.localPosition = position;
     }
 
 
@@ -719,9 +719,9 @@ public class prefab_character_script : MonoBehaviour
         if (!treasurBox)
         {
             plusGold = InGame_script.Instance.mOneGold * mGoldIndex;
-            int value = Main_script.Instance.Buff_TimeSum((int)BUFF_ITEM_TYPE.JEWEL);
+            int buffTime = Main_script.Instance.Buff_TimeSum((int)BUFF_ITEM_TYPE.JEWEL);
 
-            if (value > 0)
+            if (buffTime > 0)
             {
                 // The buff adds half the amount, using integer division, so 101 becomes 101 + 50 =
                 // 151. A critical hit then doubles it to 302.
@@ -747,15 +747,15 @@ public class prefab_character_script : MonoBehaviour
 
     public int workSpeed()
     {
-        string Prefs_Equipment_Pannel = StringBuilderManager.Instance.onStringBuilder(Prefs.EQUIPMENT_BUY, ((int)Equipment.PET).ToString());
-        bool equipmentItem = GameDataLoad.Instance.gameData.equipment_buy[Prefs_Equipment_Pannel];
+        string equipmentKey = StringBuilderManager.Instance.onStringBuilder(Prefs.EQUIPMENT_BUY, ((int)Equipment.PET).ToString());
+        bool equipmentItem = GameDataLoad.Instance.gameData.equipment_buy[equipmentKey];
 
         string strReinforLevel = StringBuilderManager.Instance.onStringBuilder(Prefs.REINFORCE_LEVEL, ((int)INGAME_COST.WORK_SPEED).ToString());
         int reinforceLevel = GameDataLoad.Instance.gameData.reinforce_list[strReinforLevel];
 
         // Each row is one reinforce level from 0 to 19. The columns are the minimum loop count,
         // the maximum loop count and the animation time scale. A level outside 0 to 19 throws.
-        float[,] isChange =
+        float[,] workSpeedTable =
         {
             {3.0f,10.0f, 1.00f},//0
 			{3.0f,9.0f, 1.03f},//1
@@ -792,31 +792,31 @@ public class prefab_character_script : MonoBehaviour
                 // With the equipment, levels 18 and 19 lower both bounds by one, so level 18 gives
                 // Range(1, 3), which is 1 or 2 loops. Other levels lower only the upper bound, so
                 // level 0 gives 3 to 8 loops.
-                randomFrame = Random.Range((int)isChange[reinforceLevel, 0] - 1, (int)isChange[reinforceLevel, 1] - 1);
+                randomFrame = Random.Range((int)workSpeedTable[reinforceLevel, 0] - 1, (int)workSpeedTable[reinforceLevel, 1] - 1);
             }
             else
             {
-                randomFrame = Random.Range((int)isChange[reinforceLevel, 0], (int)isChange[reinforceLevel, 1] - 1);
+                randomFrame = Random.Range((int)workSpeedTable[reinforceLevel, 0], (int)workSpeedTable[reinforceLevel, 1] - 1);
             }
         }
         else
         {
             // The integer Random.Range excludes its upper bound. At level 0, Range(3, 10) gives 3
             // to 9 loops with a time scale of 1.0, or 1.5 with the buff active.
-            randomFrame = Random.Range((int)isChange[reinforceLevel, 0], (int)isChange[reinforceLevel, 1]);
+            randomFrame = Random.Range((int)workSpeedTable[reinforceLevel, 0], (int)workSpeedTable[reinforceLevel, 1]);
         }
 
-        int value = Main_script.Instance.Buff_TimeSum((int)BUFF_ITEM_TYPE.WORK_SPEED);
+        int buffTime = Main_script.Instance.Buff_TimeSum((int)BUFF_ITEM_TYPE.WORK_SPEED);
 
-        if (value > 0)
+        if (buffTime > 0)
         {
             // The buff adds 0.5 and the equipment adds 0.1. At level 19 with both, the time scale
             // is 1.60 + 0.5 + 0.1 = 2.2.
-            spine_character.state.TimeScale = isChange[reinforceLevel, 2] + 0.5f + workFrameSpeed;
+            spine_character.state.TimeScale = workSpeedTable[reinforceLevel, 2] + 0.5f + workFrameSpeed;
         }
         else
         {
-            spine_character.state.TimeScale = isChange[reinforceLevel, 2] + workFrameSpeed;
+            spine_character.state.TimeScale = workSpeedTable[reinforceLevel, 2] + workFrameSpeed;
         }
 
         return randomFrame;
@@ -830,7 +830,7 @@ public class prefab_character_script : MonoBehaviour
         string strStudyLevel = StringBuilderManager.Instance.onStringBuilder(Prefs.STUDY_ABILITY_LEVEL, ((int)STUDY_ABILITY.CRITICAL).ToString());
         int studyLevel = GameDataLoad.Instance.gameData.study_ability_level[strStudyLevel];
 
-        int[] reinforLevel =
+        int[] reinforceChance =
         {
             10,11,12,13,14,
             15,16,17,18,19,
@@ -839,7 +839,7 @@ public class prefab_character_script : MonoBehaviour
         };
 
 
-        int[] studyAbility =
+        int[] studyChance =
         {
             0,2,4,6,8,
             10,12,14,16,18,20
@@ -847,16 +847,16 @@ public class prefab_character_script : MonoBehaviour
 
         bool chance = false;
 
-        int value = Main_script.Instance.Buff_TimeSum((int)BUFF_ITEM_TYPE.XPCLICK);
+        int buffTime = Main_script.Instance.Buff_TimeSum((int)BUFF_ITEM_TYPE.XPCLICK);
         int sumValue = 0;
 
-        if (value > 0)
+        if (buffTime > 0)
         {
-            sumValue = reinforLevel[reinforceLevel] + studyAbility[studyLevel] + 10;
+            sumValue = reinforceChance[reinforceLevel] + studyChance[studyLevel] + 10;
         }
         else
         {
-            sumValue = reinforLevel[reinforceLevel] + studyAbility[studyLevel];
+            sumValue = reinforceChance[reinforceLevel] + studyChance[studyLevel];
         }
 
         // The draw is 0 to 99 and is compared with <=, so the hit rate is (sumValue + 1) in 100.
@@ -888,7 +888,7 @@ public class prefab_character_script : MonoBehaviour
         string strStudyLevel = StringBuilderManager.Instance.onStringBuilder(Prefs.STUDY_ABILITY_LEVEL, ((int)STUDY_ABILITY.TREASURE_BOX).ToString());
         int studyLevel = GameDataLoad.Instance.gameData.study_ability_level[strStudyLevel];
 
-        int[] reinforLevel =
+        int[] reinforceChance =
         {
             1,	4,	7,	10,	13,
             16,	19,	22,	25,	28,
@@ -896,7 +896,7 @@ public class prefab_character_script : MonoBehaviour
             46,	49,	52,	55,	58,
         };
 
-        int[] studyAbility =
+        int[] studyChance =
         {
             0,1, 2,3,4,
             5,6,7,8,9,10,
@@ -904,7 +904,7 @@ public class prefab_character_script : MonoBehaviour
         };
 
 
-        int sumValue = reinforLevel[reinforceLevel] + studyAbility[studyLevel];
+        int sumValue = reinforceChance[reinforceLevel] + studyChance[studyLevel];
         // The draw is 0 to 999 and is compared with <=, so the chance is (sumValue + 1) in 1000.
         // At both levels 0 that is 2 in 1000. The study level must be in 0 to 11.
         int randomChance = Random.Range(0, 1000);

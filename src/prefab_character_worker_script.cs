@@ -633,7 +633,7 @@ public class prefab_character_worker_script : MonoBehaviour
         // level indexes a 20-row table, so it must stay in 0..19. Only column 2 is read.
         int level				= GameDataLoad.Instance.gameData.reinforce_list[REINFORCE_LEVEL];
 
-        float[,] mWalk_speed	= new float[20, 3] 
+        float[,] walkSpeed	= new float[20, 3] 
         {                                
                 { 2,3,0.5f },{3,9,0.55f},{3,9,0.6f},{3,9,0.65f},                                
                 { 3,8,0.7f },{3,8,0.75f},{3,8,0.8f },{ 3,7,0.85f},
@@ -642,57 +642,57 @@ public class prefab_character_worker_script : MonoBehaviour
                 { 2,5,1.3f },{ 2,5,1.35f},{ 2,4,1.4f},{ 2,4,1.45f }                                
         };
 
-		float mItemSpeedPlus	= 0;
-		int mAnimationFrame		= 0;
+		float itemSpeedPlus	= 0;
+		int animationFrame		= 0;
 
 		
 		if(equipmentItem == true)
 		{
-			mItemSpeedPlus		= 0.1f;			
-			mAnimationFrame		= UnityEngine.Random.Range(1, 4);
+			itemSpeedPlus		= 0.1f;			
+			animationFrame		= UnityEngine.Random.Range(1, 4);
 		}
 		else 
 		{
-			mAnimationFrame		= UnityEngine.Random.Range(2, 5);
+			animationFrame		= UnityEngine.Random.Range(2, 5);
 		}
 		
 		// 버프 추가 조건		
 		int Buff_SPEED			= Main_script.Instance.Buff_TimeSum((int)BUFF_ITEM_TYPE.WORK_SPEED);
 		// Random jitter of 0.00 to 0.19 keeps workers from moving in step.
-		float UnityEngine_Range	= UnityEngine.Random.Range(0, 20) / 100f;
+		float speedJitter	= UnityEngine.Random.Range(0, 20) / 100f;
 		if(Buff_SPEED > 0)
 		{
-			spine_character.state.TimeScale = mWalk_speed[level, 2] + 0.5f + mItemSpeedPlus + UnityEngine_Range;
+			spine_character.state.TimeScale = walkSpeed[level, 2] + 0.5f + itemSpeedPlus + speedJitter;
 		}
 		else 
 		{
-			spine_character.state.TimeScale = mWalk_speed[level, 2] + UnityEngine_Range + mItemSpeedPlus;;
+			spine_character.state.TimeScale = walkSpeed[level, 2] + speedJitter + itemSpeedPlus;
 		}
 
-		return mAnimationFrame;
+		return animationFrame;
 	}
 	
 	public bool criticalChance()
 	{
         string REINFORCE_LEVEL		= StringBuilderManager.Instance.onStringBuilder(Prefs.REINFORCE_LEVEL, ((int)INGAME_COST.CRITICAL).ToString());
-        int level0					= GameDataLoad.Instance.gameData.reinforce_list[REINFORCE_LEVEL];
+        int reinforceLevel					= GameDataLoad.Instance.gameData.reinforce_list[REINFORCE_LEVEL];
 
         string STUDY_ABILITY_LEVEL	= StringBuilderManager.Instance.onStringBuilder(Prefs.STUDY_ABILITY_LEVEL, ((int)STUDY_ABILITY.CRITICAL).ToString());
-        int level1					= GameDataLoad.Instance.gameData.study_ability_level[STUDY_ABILITY_LEVEL];
+        int studyLevel					= GameDataLoad.Instance.gameData.study_ability_level[STUDY_ABILITY_LEVEL];
 
-        int[] countGotdChance_BaseList  = { 10, 11, 12, 13, 14, 15, 16, 17, 18, 19,20, 21, 22, 23, 24, 25, 26, 27, 28, 30 };
-        int[] countGotdChance_PlusList  = { 0, 2, 4, 6, 8, 10, 12, 14, 16, 18, 20 };
+        int[] reinforceChance  = { 10, 11, 12, 13, 14, 15, 16, 17, 18, 19,20, 21, 22, 23, 24, 25, 26, 27, 28, 30 };
+        int[] studyChance  = { 0, 2, 4, 6, 8, 10, 12, 14, 16, 18, 20 };
 
 		// 골드 버프 상승
-		int Buff_Gold			= Main_script.Instance.Buff_TimeSum((int)BUFF_ITEM_TYPE.XPCLICK);
+		int Buff_Critical			= Main_script.Instance.Buff_TimeSum((int)BUFF_ITEM_TYPE.XPCLICK);
 		int checkRatio			= 0;
-		if (Buff_Gold > 0)
+		if (Buff_Critical > 0)
 		{
-			checkRatio			= countGotdChance_BaseList[level0] + countGotdChance_PlusList[level1] + 10;
+			checkRatio			= reinforceChance[reinforceLevel] + studyChance[studyLevel] + 10;
 		}
 		else
 		{
-			checkRatio			= countGotdChance_BaseList[level0] + countGotdChance_PlusList[level1];
+			checkRatio			= reinforceChance[reinforceLevel] + studyChance[studyLevel];
 		}
 		// Range(0,100) with <= gives checkRatio+1 chances in 100. Example: level 0 gives 11%.
 		int chance              = UnityEngine.Random.Range(0, 100);
@@ -710,14 +710,14 @@ public class prefab_character_worker_script : MonoBehaviour
 	{
 		// 훈련 및 강화 계산
 		string REINFORCE_LEVEL = StringBuilderManager.Instance.onStringBuilder(Prefs.REINFORCE_LEVEL, ((int)INGAME_COST.TREASURE_BOX).ToString());
-        int level0 = GameDataLoad.Instance.gameData.reinforce_list[REINFORCE_LEVEL];
+        int reinforceLevel = GameDataLoad.Instance.gameData.reinforce_list[REINFORCE_LEVEL];
         string STUDY_ABILITY_LEVEL = StringBuilderManager.Instance.onStringBuilder(Prefs.STUDY_ABILITY_LEVEL, ((int)STUDY_ABILITY.TREASURE_BOX).ToString());
-        int level1 = GameDataLoad.Instance.gameData.study_ability_level[STUDY_ABILITY_LEVEL];
+        int studyLevel = GameDataLoad.Instance.gameData.study_ability_level[STUDY_ABILITY_LEVEL];
 
-        int[] countGotdChance_BaseList  = { 1, 4, 7, 10, 13, 16, 19, 22, 25, 28, 31, 34, 37, 40, 43, 46, 49, 52, 55, 58 };
-        int[] countGotdChance_PlusList  = { 0, 1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 11};
+        int[] reinforceChance  = { 1, 4, 7, 10, 13, 16, 19, 22, 25, 28, 31, 34, 37, 40, 43, 46, 49, 52, 55, 58 };
+        int[] studyChance  = { 0, 1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 11};
 
-		int checkRatio = countGotdChance_BaseList[level0] + countGotdChance_PlusList[level1];
+		int checkRatio = reinforceChance[reinforceLevel] + studyChance[studyLevel];
 		// This roll is per mille: level 0 and study 0 give 2 in 1000. A box is never given once
 		// gold is at its cap.
 		int chance = UnityEngine.Random.Range(0, 1000);

@@ -53,8 +53,8 @@ public class prefab_inGame_level_up_script : MonoBehaviour
 			}
 			else 
 			{
-				string mReinforceGold	= Main_script.Instance.ChangeNumberToString(_LevelUpGold);
-				Label_gold.GetComponent<UILabel>().text		= mReinforceGold;
+				string reinforceGold	= Main_script.Instance.ChangeNumberToString(_LevelUpGold);
+				Label_gold.GetComponent<UILabel>().text		= reinforceGold;
 				sp_gold_icon.GetComponent<UISprite>().spriteName = "p02_b_box_gold";
 				sp_gold_icon.GetComponent<UISprite>().MakePixelPerfect();
 			}

@@ -57,23 +57,23 @@ public class prefab_property_buy_script : MonoBehaviour {
 			buy_icon.GetComponent<UISprite>().spriteName	=	"p02_b_box_check";
 			buy_icon.transform.localPosition				=	new Vector3( -60,0,0);
 
-			string	a_str	=	string.Empty;
+			string	bonusText	=	string.Empty;
 			// Rows 0-3 show the bonus as a per-second rate of price/1000, e.g. 50000 becomes
 			// "+50/sec"; rows 4-7 show price/10000 as a flat amount.
 			if( listNumber < 4 ) 
 			{
-				var _s_num	=	(_buyGold / 1000);
-				var _s_str	=	Main_script.Instance.ChangeNumberToString( _s_num );
-				a_str		=	StringBuilderManager.Instance.onStringBuilder("+",_s_str,"/",Language.SECOND_NAME[ Strings.LANGUAGE_TYPE ]);
+				var bonus	=	(_buyGold / 1000);
+				var bonusStr	=	Main_script.Instance.ChangeNumberToString( bonus );
+				bonusText		=	StringBuilderManager.Instance.onStringBuilder("+",bonusStr,"/",Language.SECOND_NAME[ Strings.LANGUAGE_TYPE ]);
 			}
 			else
 			{
-				var _s_num	=	(_buyGold / 10000);
-				var _s_str	=	Main_script.Instance.ChangeNumberToString( _s_num );
-				a_str		=	StringBuilderManager.Instance.onStringBuilder(Language.MONEY_NAME[ Strings.LANGUAGE_TYPE , 0 ],"+",_s_str);
+				var bonus	=	(_buyGold / 10000);
+				var bonusStr	=	Main_script.Instance.ChangeNumberToString( bonus );
+				bonusText		=	StringBuilderManager.Instance.onStringBuilder(Language.MONEY_NAME[ Strings.LANGUAGE_TYPE , 0 ],"+",bonusStr);
 			}
 
-			Label_gold.GetComponent<UILabel>().text	=	a_str;
+			Label_gold.GetComponent<UILabel>().text	=	bonusText;
 
 			Label_gold.GetComponent<UILabel>().color				=	new UnityEngine.Color( 0.66796875f , 0.87109375f , 0.9375f );
 		}
@@ -115,9 +115,9 @@ public class prefab_property_buy_script : MonoBehaviour {
 		if( !mBuyComp)
 		{
 			Main_script.Instance.SoundPlay( (int) Sound_index.POP_1 ,"se_1");
-			int		num	= 	System.Int32.Parse(_button.name.Substring(_button.name.Length-1,1));
+			int		index	= 	System.Int32.Parse(_button.name.Substring(_button.name.Length-1,1));
 
-			mPropertyScript.propertyBuyPopup( num , mBuyGold , jewelBuy );
+			mPropertyScript.propertyBuyPopup( index , mBuyGold , jewelBuy );
 		}
 		else
 		{

@@ -24,10 +24,10 @@ public class prefab_study_upgrade : MonoBehaviour {
 		// _studyUpNumber indexes both the name table and the saved level key.
 		Label_title.text	=	Language.STUDY_LIST_NAME[ Strings.LANGUAGE_TYPE , mStudyUpNumber];
 
-		var		ss_str		=	StringBuilderManager.Instance.onStringBuilder( Prefs.STUDY_ABILITY_LEVEL , _studyUpNumber.ToString());
-		mStrStudyLevel		=	SA.Pattern.Singleton<GameDataLoad>.Instance.gameData.study_ability_level[ ss_str ];
+		var		key		=	StringBuilderManager.Instance.onStringBuilder( Prefs.STUDY_ABILITY_LEVEL , _studyUpNumber.ToString());
+		mStudyLevel		=	SA.Pattern.Singleton<GameDataLoad>.Instance.gameData.study_ability_level[ key ];
 
-		Label_point.text		=	StringBuilderManager.Instance.onStringBuilder( mStrStudyLevel.ToString() ,"/10");
+		Label_point.text		=	StringBuilderManager.Instance.onStringBuilder( mStudyLevel.ToString() ,"/10");
 
 		// mStudyUpNumber must already be set, because StudyIconOnOff builds the sprite name from
 		// it rather than from its argument.
@@ -37,7 +37,7 @@ public class prefab_study_upgrade : MonoBehaviour {
 		{
 			// At level 10 the upgrade button is hidden, but only when this row is the selected
 			// one.
-			if( mStrStudyLevel == 10 )
+			if( mStudyLevel == 10 )
 			{
 				mStudy_script.studyAbilityNowNext(_studyUpNumber , true , true );
 
@@ -46,7 +46,7 @@ public class prefab_study_upgrade : MonoBehaviour {
 		}
 	}
 
-	private	int		mStrStudyLevel;
+	private	int		mStudyLevel;
 	private	int		mStudyUpNumber;
 
 	public	void		StudyIconOnOff( int index)
@@ -57,16 +57,16 @@ public class prefab_study_upgrade : MonoBehaviour {
 		// level can be 10 here, so the point table needs a column for level 10.
 		var		point				=	Strings.STUDY_UPGRADE_POINT[ index , level ];
 
-		var	_string					=	string.Empty;
+		var	iconName					=	string.Empty;
 
 		// The icon uses the "_x" variant when current study points are below the cost of the next
 		// level.
 		if( point <=	Main_script.Instance.mStudyPoint )
-			_string					=	StringBuilderManager.Instance.onStringBuilder( "p05_skill_icon_0" , (mStudyUpNumber+1).ToString() );
+			iconName					=	StringBuilderManager.Instance.onStringBuilder( "p05_skill_icon_0" , (mStudyUpNumber+1).ToString() );
 		else
-			_string					=	StringBuilderManager.Instance.onStringBuilder( "p05_skill_icon_0" , (mStudyUpNumber+1).ToString() , "_x");
+			iconName					=	StringBuilderManager.Instance.onStringBuilder( "p05_skill_icon_0" , (mStudyUpNumber+1).ToString() , "_x");
 
-		sp_icon.GetComponent<UISprite>().spriteName	=	_string;
+		sp_icon.GetComponent<UISprite>().spriteName	=	iconName;
 	}
 
 	public void onClick_button(GameObject  _button) {

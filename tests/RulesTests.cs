@@ -35,7 +35,7 @@ public class RulesTests
     }
 
     [Fact]
-    public void GoldStopsAtTheCapUnlessTestGoldOrFever()
+    public void GoldStopsAtTheCapUnlessOverGoldMaxOrFever()
     {
         GameRun.StartPlaying(5000);
         Main.UserDatadSave("gold", 100);
