@@ -144,9 +144,9 @@ public class Achievement_comp_popup : BCLayer {
 			{
 				var		day_up_comp	=	new int[]{ Strings.GOLD_PICK_UP , Strings.GOLD_PICK_UP , Strings.GOLD_PICK_UP , Strings.GOLD_PICK_UP			};
 				var		day_gold	=	day_up_comp[ mClearType ].ToString("#,##0");
-				var		day_fomula	=	Language.ACHIEVEMENT_COMP_MENT[ Strings.LANGUAGE_TYPE , mClearType ].Replace("#",day_gold);
+				var		day_ment	=	Language.ACHIEVEMENT_COMP_MENT[ Strings.LANGUAGE_TYPE , mClearType ].Replace("#",day_gold);
 
-				Label_ment.text			=	day_fomula;
+				Label_ment.text			=	day_ment;
 			}
 			else
 			{

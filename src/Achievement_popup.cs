@@ -288,11 +288,11 @@ public class Achievement_popup : BCLayer {
 				{
 					var			accrueName		=	SA.Pattern.Singleton<Achievement_script>.Instance.mAccrueName;
 
-					var			str			=	StringBuilderManager.Instance.onStringBuilder( Prefs.ACCRUE_COMP , accrueName[i] );
+					var			compKey			=	StringBuilderManager.Instance.onStringBuilder( Prefs.ACCRUE_COMP , accrueName[i] );
 					// classe is the cumulative achievement's current tier and selects the target
 					// and reward columns. Row 4 is the class-up chain and its icon is numbered
 					// classe+2.
-					var			classe		=	SA.Pattern.Singleton<GameDataLoad>.Instance.gameData.accrue_comp[ str ];
+					var			classe		=	SA.Pattern.Singleton<GameDataLoad>.Instance.gameData.accrue_comp[ compKey ];
 
 					if( i == 4 )
 					{
@@ -448,8 +448,8 @@ public class Achievement_popup : BCLayer {
 		{
 			var			accrueName		=	SA.Pattern.Singleton<Achievement_script>.Instance.mAccrueName;
 
-			var			str			=	StringBuilderManager.Instance.onStringBuilder( Prefs.ACCRUE_COMP , accrueName[index] );
-			var			classe		=	SA.Pattern.Singleton<GameDataLoad>.Instance.gameData.accrue_comp[ str ];
+			var			compKey			=	StringBuilderManager.Instance.onStringBuilder( Prefs.ACCRUE_COMP , accrueName[index] );
+			var			classe		=	SA.Pattern.Singleton<GameDataLoad>.Instance.gameData.accrue_comp[ compKey ];
 
 			if( index ==  4 )
 			{
@@ -576,13 +576,13 @@ public class Achievement_popup : BCLayer {
 		
 		for( int i = 0 ; i < 5 ; i ++ )
 		{
-			var			str1		=	StringBuilderManager.Instance.onStringBuilder( Prefs.ACCRUE_ACHIEVEMENT , accrueName[i] );
-			var			str2		=	StringBuilderManager.Instance.onStringBuilder( Prefs.ACCRUE_COMP , accrueName[i] );
-			var			str3		=	StringBuilderManager.Instance.onStringBuilder( Prefs.ACCRUE_NUMBER , accrueName[i] );
+			var			accrueKey		=	StringBuilderManager.Instance.onStringBuilder( Prefs.ACCRUE_ACHIEVEMENT , accrueName[i] );
+			var			compKey		=	StringBuilderManager.Instance.onStringBuilder( Prefs.ACCRUE_COMP , accrueName[i] );
+			var			numberKey		=	StringBuilderManager.Instance.onStringBuilder( Prefs.ACCRUE_NUMBER , accrueName[i] );
 
-			var			accrueCount	=	SA.Pattern.Singleton<GameDataLoad>.Instance.gameData.accrue_achievement[ str1 ];
-			var			classe		=	SA.Pattern.Singleton<GameDataLoad>.Instance.gameData.accrue_comp[ str2 ];
-			var			classeUpCount			=	SA.Pattern.Singleton<GameDataLoad>.Instance.gameData.accrue_number[ str3 ];
+			var			accrueCount	=	SA.Pattern.Singleton<GameDataLoad>.Instance.gameData.accrue_achievement[ accrueKey ];
+			var			classe		=	SA.Pattern.Singleton<GameDataLoad>.Instance.gameData.accrue_comp[ compKey ];
+			var			classeUpCount			=	SA.Pattern.Singleton<GameDataLoad>.Instance.gameData.accrue_number[ numberKey ];
 
 			
 			long		accrueMax		=	0;

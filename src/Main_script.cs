@@ -1345,10 +1345,10 @@ public class Main_script : BCScene {
 
         if (_Label_gold != null)
         {
-            string subStr1 = Language.SECOND_NAME[Strings.LANGUAGE_TYPE];
-            string subStr2 = Instance.ChangeNumberToString(secondGold);
+            string secondName = Language.SECOND_NAME[Strings.LANGUAGE_TYPE];
+            string goldStr = Instance.ChangeNumberToString(secondGold);
 
-            string secondGoldStr = StringBuilderManager.Instance.onStringBuilder("+", subStr2, "/", subStr1);
+            string secondGoldStr = StringBuilderManager.Instance.onStringBuilder("+", goldStr, "/", secondName);
             _Label_gold.text = secondGoldStr;
         }
         return secondGold;
@@ -1642,13 +1642,13 @@ public class Main_script : BCScene {
 
         bool mPropertyBuyNewCheck = false;
 
-        string key1 = StringBuilderManager.Instance.onStringBuilder(Prefs.STUDY_ABILITY_LEVEL, ((int)STUDY_ABILITY.DECREASE_PROPERTY_PRICE).ToString());
-        int level1 = GameDataLoad.Instance.gameData.study_ability_level[key1];
+        string discountKey = StringBuilderManager.Instance.onStringBuilder(Prefs.STUDY_ABILITY_LEVEL, ((int)STUDY_ABILITY.DECREASE_PROPERTY_PRICE).ToString());
+        int discountLevel = GameDataLoad.Instance.gameData.study_ability_level[discountKey];
         for (int ii = 0; ii < (int)HONOR.MAX; ii++)
 		{
             long pro_Price = xmlData_script.Instance.propertyBuyGold_Data(ii);
             // The discount is 2% per level, so a price of 10000 at level 5 becomes 9000.
-            float disCountPrice = (pro_Price * (float)((level1 * 2) / 100f) );
+            float disCountPrice = (pro_Price * ((discountLevel * 2) / 100f) );
             long disPrice = pro_Price - (long)disCountPrice;
 			if(GameDataLoad.Instance.gameData.gold >= disPrice)
 			{
@@ -2036,14 +2036,14 @@ public class Main_script : BCScene {
         string equipmentBuyKey = StringBuilderManager.Instance.onStringBuilder(Prefs.EQUIPMENT_BUY, ((int)Equipment.PET).ToString());
         bool equipmentBuy = GameDataLoad.Instance.gameData.equipment_buy[equipmentBuyKey];
 
-        string reinforceKey1 = StringBuilderManager.Instance.onStringBuilder(Prefs.REINFORCE_LEVEL, ((int)REINFORCE.WORK_SPEED).ToString());
-        int restLevel = GameDataLoad.Instance.gameData.reinforce_list[reinforceKey1];
+        string restKey = StringBuilderManager.Instance.onStringBuilder(Prefs.REINFORCE_LEVEL, ((int)REINFORCE.WORK_SPEED).ToString());
+        int restLevel = GameDataLoad.Instance.gameData.reinforce_list[restKey];
 
-        string reinforceKey2 = StringBuilderManager.Instance.onStringBuilder(Prefs.REINFORCE_LEVEL, ((int)REINFORCE.INGAME_REST_ITEM).ToString());
-        int reinforceLevel2 = GameDataLoad.Instance.gameData.reinforce_list[reinforceKey2]+1;
+        string restItemKey = StringBuilderManager.Instance.onStringBuilder(Prefs.REINFORCE_LEVEL, ((int)REINFORCE.INGAME_REST_ITEM).ToString());
+        int restItemLevel = GameDataLoad.Instance.gameData.reinforce_list[restItemKey]+1;
 
-        string reinforceKey3 = StringBuilderManager.Instance.onStringBuilder(Prefs.REINFORCE_LEVEL, ((int)REINFORCE.INGAME_REST_GOLD).ToString());
-        int reinforceLevel3 = GameDataLoad.Instance.gameData.reinforce_list[reinforceKey3];
+        string restGoldKey = StringBuilderManager.Instance.onStringBuilder(Prefs.REINFORCE_LEVEL, ((int)REINFORCE.INGAME_REST_GOLD).ToString());
+        int restGoldLevel = GameDataLoad.Instance.gameData.reinforce_list[restGoldKey];
 
         string mRastTime = Prefs.GetString(Prefs.RAST_TIME, string.Empty);
         if (mRastTime.Length != 0)
@@ -2067,7 +2067,7 @@ public class Main_script : BCScene {
             //휴식주기
             float cycleCount = time / cycleTime;
 
-            int plusLevel = reinforceLevel2 + reinforceLevel3;
+            int plusLevel = restItemLevel + restGoldLevel;
 
             // The cast drops the partial cycle, so less than one cycle away pays nothing.
             int tapCount = plusLevel * (int)cycleCount;
